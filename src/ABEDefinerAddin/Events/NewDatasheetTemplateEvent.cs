@@ -1,0 +1,11 @@
+using ABEDefinerAddin.Composite.Events;
+
+namespace ABEDefinerAddin.Events
+{
+    /// <summary>
+    /// The payload is a single string.
+    /// </summary>
+    internal class NewDatasheetTemplateEvent : CompositeEvent<string>
+    {
+    }
+}

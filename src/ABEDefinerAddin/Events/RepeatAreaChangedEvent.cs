@@ -1,0 +1,8 @@
+using ABEDefinerAddin.Composite.Events;
+
+namespace ABEDefinerAddin.Events
+{
+    internal class RepeatAreaChangedEvent : CompositeEvent<string>
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using ABEDefinerAddin.Composite.Events;
+
+namespace ABEDefinerAddin.Events
+{
+    /// <summary>
+    /// The string key is paired with an Overspill value.
+    /// </summary>
+    internal class SetOverfillEvent : CompositeEvent<KeyValuePair<string, Overspill>>
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using ABEDefinerAddin.Composite.Events;
+
+namespace ABEDefinerAddin.Events
+{
+    /// <summary>
+    /// The payload is a list of names, passed by reference.
+    /// </summary>
+    public class UnlinkLinkableFieldsEvent:CompositeEvent<IList<string>>
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using ABEDefinerAddin.Composite.Events;
+
+namespace ABEDefinerAddin.Events
+{
+    /// <summary>
+    /// Carries no data. The event itself is the signal.
+    /// </summary>
+    internal class WorkspaceClosedPayload
+    {
+    }
+
+    internal class WorkspaceClosedEvent : CompositeEvent<WorkspaceClosedPayload>
+    {
+    }
+}

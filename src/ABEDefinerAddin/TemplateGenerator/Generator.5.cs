@@ -1,0 +1,8 @@
+using System;
+
+namespace ABEDefinerAddin.TemplateGenerator
+{
+    public partial class Generator : IDisposable
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace Microsoft.Office.Interop.Excel {
+    using System;
+    using System.Runtime.InteropServices;
+    
+    /// <summary>
+    /// DispatchInterface AppEvents
+    /// SupportByVersion Excel, 9
+    /// </summary>
+    [TypeIdentifier("00020813-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Excel.AppEvents_SheetSelectionChangeEventHandler")]
+    public delegate void AppEvents_SheetSelectionChangeEventHandler([In()] [MarshalAs(UnmanagedType.IDispatch)] object Sh, [In()] [MarshalAs(UnmanagedType.Interface)] Range Target);
+}
