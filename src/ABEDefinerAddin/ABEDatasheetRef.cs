@@ -9,7 +9,7 @@ namespace ABEDefinerAddin
 	/// </summary>
 	public class ABEDatasheetRef
 	{
-		[Microsoft.Practices.Unity.Dependency]
+		[Unity.Dependency]
 		public ILogger Logger
 		{
 			set { _abeDatasheet.Logger = value; }
@@ -22,6 +22,8 @@ namespace ABEDefinerAddin
 			// A datasheet assigned after injection keeps its own Logger, which may be unset.
 			set { _abeDatasheet = value; }
 		}
+
+		public ABESpreadsheet ABESpreadsheet { get; } = new ABESpreadsheet();
 
 		public int GetNextId()
 		{

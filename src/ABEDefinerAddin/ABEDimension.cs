@@ -103,8 +103,8 @@ namespace ABEDefinerAddin
                 bottomBorder.Color = System.Drawing.ColorTranslator.ToOle(options.Colors.FieldUnderline);
 
                 // Release COM object to avoid memory leaks
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(bottomBorder);
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(borders);
+                ABEDefinerAddin.Marshal.FinalReleaseComObject(bottomBorder);
+                ABEDefinerAddin.Marshal.FinalReleaseComObject(borders);
             }
 
             // Set font for text box
@@ -116,8 +116,8 @@ namespace ABEDefinerAddin
             font.ColorIndex = 1; //Black
 
             // Release COM object to avoid memory leaks
-            System.Runtime.InteropServices.Marshal.FinalReleaseComObject(font);
-            System.Runtime.InteropServices.Marshal.FinalReleaseComObject(characters);
+            ABEDefinerAddin.Marshal.FinalReleaseComObject(font);
+            ABEDefinerAddin.Marshal.FinalReleaseComObject(characters);
 
             range.Locked = false;
             Microsoft.Office.Interop.Excel.Worksheet worksheet = range.Worksheet;
@@ -127,7 +127,7 @@ namespace ABEDefinerAddin
             CustomPageProperties.Set(worksheet, $"UOM!{counters.DimensionNo}", $"{fieldName}!!{counters.DimensionNo}!!{Units}");
 
             counters.DimensionNo++;
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheet);
+            ABEDefinerAddin.Marshal.ReleaseComObject(worksheet);
         }
     }
 }

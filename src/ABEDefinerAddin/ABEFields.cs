@@ -226,7 +226,7 @@ namespace ABEDefinerAddin
 			var worksheet = range.Worksheet;
 			CustomPageProperties.Set(worksheet, String.Format("BitMap!{0}", ABEField.FieldIDNumberOnly(fieldName)), String.Format("{0}!!{1}", fieldName, FileName));
 			// Releases the COM reference obtained from range.Worksheet.
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheet);
+			ABEDefinerAddin.Marshal.ReleaseComObject(worksheet);
 		}
 	}
 

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using AZCDataModelSvcs;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace ABEDefinerAddin
 {
@@ -129,7 +129,7 @@ namespace ABEDefinerAddin
             // Type and category come from the buttons the constructor keeps opposite to the ones
             // Load sets.
             _datasheetProperties.DatasheetType = radioButtonDatasheet.Checked
-                                                     ? DatasheetProperties.Type.Datasheet
+                                                     ? DatasheetProperties.Type.Standard
                                                      : DatasheetProperties.Type.Summary;
             _datasheetProperties.CreateIndependently = radioButtonCreateIndependently.Checked;
             _datasheetProperties.DatasheetCategory =

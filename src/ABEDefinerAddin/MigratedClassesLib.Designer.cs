@@ -1415,4 +1415,532 @@ namespace ABEDefinerAddin {
             }
         }
     }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public partial class AZFieldAZValue {
+        
+        private int oldFontColorField;
+        
+        private bool oldFontColorFieldSpecified;
+        
+        private string routeField;
+        
+        private int underlineField;
+        
+        private bool underlineFieldSpecified;
+        
+        private uint numberOfLinesField;
+        
+        private bool numberOfLinesFieldSpecified;
+        
+        private string caseNameField;
+        
+        private uint optionModeField;
+        
+        private bool optionModeFieldSpecified;
+        
+        private string fieldMethodField;
+        
+        private bool readOnlyField;
+        
+        private bool readOnlyFieldSpecified;
+        
+        private int fGColorField;
+        
+        private bool fGColorFieldSpecified;
+        
+        private bool optionClosedField;
+        
+        private bool optionClosedFieldSpecified;
+        
+        private string option1Field;
+        
+        private string option2Field;
+        
+        private string option3Field;
+        
+        private string option4Field;
+        
+        private string option5Field;
+        
+        private string option6Field;
+        
+        private string option7Field;
+        
+        private string option8Field;
+        
+        private string option9Field;
+        
+        private string option10Field;
+        
+        private uint numericIDField;
+        
+        private bool numericIDFieldSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public int OldFontColor {
+            get {
+                return this.oldFontColorField;
+            }
+            set {
+                this.oldFontColorField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool OldFontColorSpecified {
+            get {
+                return this.oldFontColorFieldSpecified;
+            }
+            set {
+                this.oldFontColorFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string Route {
+            get {
+                return this.routeField;
+            }
+            set {
+                this.routeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public int Underline {
+            get {
+                return this.underlineField;
+            }
+            set {
+                this.underlineField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool UnderlineSpecified {
+            get {
+                return this.underlineFieldSpecified;
+            }
+            set {
+                this.underlineFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public uint NumberOfLines {
+            get {
+                return this.numberOfLinesField;
+            }
+            set {
+                this.numberOfLinesField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool NumberOfLinesSpecified {
+            get {
+                return this.numberOfLinesFieldSpecified;
+            }
+            set {
+                this.numberOfLinesFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string CaseName {
+            get {
+                return this.caseNameField;
+            }
+            set {
+                this.caseNameField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public uint OptionMode {
+            get {
+                return this.optionModeField;
+            }
+            set {
+                this.optionModeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool OptionModeSpecified {
+            get {
+                return this.optionModeFieldSpecified;
+            }
+            set {
+                this.optionModeFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string FieldMethod {
+            get {
+                return this.fieldMethodField;
+            }
+            set {
+                this.fieldMethodField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public bool ReadOnly {
+            get {
+                return this.readOnlyField;
+            }
+            set {
+                this.readOnlyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ReadOnlySpecified {
+            get {
+                return this.readOnlyFieldSpecified;
+            }
+            set {
+                this.readOnlyFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public int FGColor {
+            get {
+                return this.fGColorField;
+            }
+            set {
+                this.fGColorField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool FGColorSpecified {
+            get {
+                return this.fGColorFieldSpecified;
+            }
+            set {
+                this.fGColorFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public bool OptionClosed {
+            get {
+                return this.optionClosedField;
+            }
+            set {
+                this.optionClosedField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool OptionClosedSpecified {
+            get {
+                return this.optionClosedFieldSpecified;
+            }
+            set {
+                this.optionClosedFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string Option1 {
+            get {
+                return this.option1Field;
+            }
+            set {
+                this.option1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string Option2 {
+            get {
+                return this.option2Field;
+            }
+            set {
+                this.option2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string Option3 {
+            get {
+                return this.option3Field;
+            }
+            set {
+                this.option3Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string Option4 {
+            get {
+                return this.option4Field;
+            }
+            set {
+                this.option4Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string Option5 {
+            get {
+                return this.option5Field;
+            }
+            set {
+                this.option5Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string Option6 {
+            get {
+                return this.option6Field;
+            }
+            set {
+                this.option6Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string Option7 {
+            get {
+                return this.option7Field;
+            }
+            set {
+                this.option7Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string Option8 {
+            get {
+                return this.option8Field;
+            }
+            set {
+                this.option8Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string Option9 {
+            get {
+                return this.option9Field;
+            }
+            set {
+                this.option9Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string Option10 {
+            get {
+                return this.option10Field;
+            }
+            set {
+                this.option10Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public uint NumericID {
+            get {
+                return this.numericIDField;
+            }
+            set {
+                this.numericIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool NumericIDSpecified {
+            get {
+                return this.numericIDFieldSpecified;
+            }
+            set {
+                this.numericIDFieldSpecified = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public partial class AZFieldAZSketch {
+        
+        private int oldFontColorField;
+        
+        private bool oldFontColorFieldSpecified;
+        
+        private string routeField;
+        
+        private string caseNameField;
+        
+        private bool readOnlyField;
+        
+        private bool readOnlyFieldSpecified;
+        
+        private uint numericIDField;
+        
+        private bool numericIDFieldSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public int OldFontColor {
+            get {
+                return this.oldFontColorField;
+            }
+            set {
+                this.oldFontColorField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool OldFontColorSpecified {
+            get {
+                return this.oldFontColorFieldSpecified;
+            }
+            set {
+                this.oldFontColorFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string Route {
+            get {
+                return this.routeField;
+            }
+            set {
+                this.routeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string CaseName {
+            get {
+                return this.caseNameField;
+            }
+            set {
+                this.caseNameField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public bool ReadOnly {
+            get {
+                return this.readOnlyField;
+            }
+            set {
+                this.readOnlyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ReadOnlySpecified {
+            get {
+                return this.readOnlyFieldSpecified;
+            }
+            set {
+                this.readOnlyFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public uint NumericID {
+            get {
+                return this.numericIDField;
+            }
+            set {
+                this.numericIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool NumericIDSpecified {
+            get {
+                return this.numericIDFieldSpecified;
+            }
+            set {
+                this.numericIDFieldSpecified = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public partial class AZFieldAZRevision {
+        
+        private int oldFontColorField;
+        
+        private bool oldFontColorFieldSpecified;
+        
+        private string linkField;
+        
+        private uint numericIDField;
+        
+        private bool numericIDFieldSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public int OldFontColor {
+            get {
+                return this.oldFontColorField;
+            }
+            set {
+                this.oldFontColorField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool OldFontColorSpecified {
+            get {
+                return this.oldFontColorFieldSpecified;
+            }
+            set {
+                this.oldFontColorFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string Link {
+            get {
+                return this.linkField;
+            }
+            set {
+                this.linkField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public uint NumericID {
+            get {
+                return this.numericIDField;
+            }
+            set {
+                this.numericIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool NumericIDSpecified {
+            get {
+                return this.numericIDFieldSpecified;
+            }
+            set {
+                this.numericIDFieldSpecified = value;
+            }
+        }
+    }
 }

@@ -1,10 +1,9 @@
 using ABEDefinerAddin.Events;
 using ABEDefinerAddin.FieldPropertyForms;
-using ABEDefinerAddin1;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Tools.Ribbon;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -52,7 +51,7 @@ namespace ABEDefinerAddin
                             {
                                 if (this.ABEDatasheetRef.ABEDatasheet.Fields.ContainsKey(name))
                                 {
-                                    Logger.WriteLine(ABEDefinerAddin1.LogLevel.ERROR, string.Format("Cannot paste over the existing field {0}", name));
+                                    Logger.WriteLine(LogLevel.ERROR, string.Format("Cannot paste over the existing field {0}", name));
                                     return;
                                 }
                                 // A named cell that is not a field is neither blocked nor used as
@@ -76,7 +75,7 @@ namespace ABEDefinerAddin
                         {
                             if (this.ABEDatasheetRef.ABEDatasheet.Fields.ContainsKey(name))
                             {
-                                Logger.WriteLine(ABEDefinerAddin1.LogLevel.ERROR, string.Format("Cannot paste over the existing field {0}", name));
+                                Logger.WriteLine(LogLevel.ERROR, string.Format("Cannot paste over the existing field {0}", name));
                                 return;
                             }
                             continue;
@@ -89,7 +88,7 @@ namespace ABEDefinerAddin
             // 2 empty targets logs an error and changes nothing.
             if (_fieldsToBeCopied.Count != neighbourhood.Count)
             {
-                Logger.WriteLine(ABEDefinerAddin1.LogLevel.ERROR, string.Format("Cannot paste {0} field(s) into the {1} selected range(s)", _fieldsToBeCopied.Count, neighbourhood.Count));
+                Logger.WriteLine(LogLevel.ERROR, string.Format("Cannot paste {0} field(s) into the {1} selected range(s)", _fieldsToBeCopied.Count, neighbourhood.Count));
                 return;
             }
             var workspaceName = AZWorkspace.Workspace;
@@ -169,7 +168,7 @@ namespace ABEDefinerAddin
             }
             else
             {
-                Logger.WriteLine(ABEDefinerAddin1.LogLevel.ERROR, $"> Cannot copy fields to a datasheet in a different workspace.");
+                Logger.WriteLine(LogLevel.ERROR, $"> Cannot copy fields to a datasheet in a different workspace.");
             }
         }
 

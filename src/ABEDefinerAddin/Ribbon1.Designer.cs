@@ -2,6 +2,30 @@ namespace ABEDefinerAddin
 {
     public partial class Ribbon1 : Microsoft.Office.Tools.Ribbon.RibbonBase
     {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        public Ribbon1()
+            : base(Globals.Factory.GetRibbonFactory())
+        {
+            InitializeComponent();
+        }
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #region Ribbon Designer
 
         /// <summary> 
@@ -555,5 +579,56 @@ namespace ABEDefinerAddin
         }
 
         #endregion
+
+        internal Microsoft.Office.Tools.Ribbon.RibbonTab tab1;
+        internal Microsoft.Office.Tools.Ribbon.RibbonTab AbeDatasheetEditorTab;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGroup ConnectionGroup;
+        internal Microsoft.Office.Tools.Ribbon.RibbonSplitButton WorkspaceButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton WorkspaceOpenButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton WorkspaceCloseButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGroup PreviewGroup;
+        internal Microsoft.Office.Tools.Ribbon.RibbonToggleButton PreviewModeToggleButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGroup EditingGroup;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton CutFieldButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton CopyFieldButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton PasteFieldButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonSeparator separator1;
+        internal Microsoft.Office.Tools.Ribbon.RibbonSplitButton AddButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton AddValueButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton AddUnitOfMeasureButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton AddRevisionButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton AddSketch;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton AddBitmapButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton AddCheckboxButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton AddRadioButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton RadioGroupsButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton SetRepeatAreaButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton ReplaceButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton EditingCasesButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton EditOverspillButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton DeleteButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGroup PropertiesGroup;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton PropertiesDatasheetButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton FieldButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonSplitButton ReadOnlyButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton ReadOnlySetButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton ReadOnlyClearButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGroup LinkGroup;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton LinkButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton UnlinkButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGroup ToolsGroup;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton BrowserButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton SetWildcardButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton SetObjectButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton SetOverspillButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton ValidateFieldsButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton RefreshAllPagesButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton ReloadTemplateButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton GenerateTemplateButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton GenerateTemplatesIinBatch;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonMigrateDatasheetsInBatch;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGroup HelpGroup;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton BasicEngineeringHelpButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton DocumentationButton;
     }
 }

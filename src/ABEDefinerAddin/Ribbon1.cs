@@ -1,7 +1,7 @@
 using AZCDataModelSvcs;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Office.Tools.Ribbon;
 using System;
 using System.IO;

@@ -1,6 +1,6 @@
 using ABEDefinerAddin.Events;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -243,6 +243,7 @@ namespace ABEDefinerAddin
                     // Cases are initialised right after deserialization, while the new datasheet
                     // is in place and before any handler reads it.
                     _abeDatasheetRef.ABEDatasheet.InitializeCases();
+                    _abeDatasheetRef.ABEDatasheet.Logger = _logger;
                 }
             }
             catch (Exception ex)

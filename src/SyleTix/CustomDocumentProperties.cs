@@ -3,7 +3,7 @@ using Microsoft.Office.Interop.Excel;
 using System.Runtime.InteropServices;
 
 
-namespace SyleTix
+namespace ABEDefinerAddin
 {
     /// <summary>
     /// Settings are stored as custom document properties, so they are saved together with the

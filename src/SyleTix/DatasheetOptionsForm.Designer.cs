@@ -1,4 +1,4 @@
-namespace SyleTix
+namespace ABEDefinerAddin
 {
 	partial class DatasheetOptionsForm
 	{

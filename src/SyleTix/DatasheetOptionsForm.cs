@@ -1,9 +1,9 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace SyleTix
+namespace ABEDefinerAddin
 {
 	public partial class DatasheetOptionsForm : Form
 	{

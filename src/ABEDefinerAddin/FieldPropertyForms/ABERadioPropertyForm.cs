@@ -1,6 +1,7 @@
+using ABEDefinerAddin.Models;
 using AZCDataModelSvcs;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

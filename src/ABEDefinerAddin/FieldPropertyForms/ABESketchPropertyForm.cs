@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using AZCDataModelCtrlsLib;
 using AZCDataModelSvcs;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Windows.Forms;
 
 namespace ABEDefinerAddin.FieldPropertyForms

@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 using AZCDataModelSvcs;
 using ABEDefinerAddin.Events;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Office.Interop.Excel;
 using System.Diagnostics;
 using Office = Microsoft.Office.Interop.Excel;
@@ -176,7 +176,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                             m_objCurrentPage.Fonts.Add((int)(datasheetProperties.FontSize * MM_POINT_SCALE), datasheetProperties.FontBold, datasheetProperties.FontItalic, datasheetProperties.FontName);
                         }
 
-                        LinesCollection lines = new LinesCollection();
+                        var lines = new global::ABEDefinerAddin.TemplateGenerator.LinesCollection();
 
                         foreach (Office.Name objName in pageLinks)
                         {
@@ -258,7 +258,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                 m_objTemplate.Title = string.IsNullOrEmpty(datasheetProperties.Title) ? 
                     m_objTemplate.TemplateID : 
                     datasheetProperties.Title;
-                m_objTemplate.TemplateType = datasheetProperties.DatasheetType == DatasheetType.Shape ?
+                m_objTemplate.TemplateType = datasheetProperties.DatasheetType == DatasheetProperties.Type.Summary ?
                     Type_Template.tt_Shape :
                     Type_Template.tt_Template;
                 m_objTemplate.SourceFile = ExcelApplication.ActiveWorkbook.Name;
@@ -268,7 +268,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                 // carry the same value.
                 ABEDatasheetRef.ABEDatasheet.CheckSum = m_objTemplate.Checknum = GenCheckNum();
                 m_objTemplate.CreateIndependently = datasheetProperties.CreateIndependently;
-                m_objTemplate.DatasheetCategory = datasheetProperties.DatasheetCategory == DatasheetCategory.Action ?
+                m_objTemplate.DatasheetCategory = datasheetProperties.DatasheetCategory == DatasheetProperties.Category.Safety ?
                    Type_DatasheetCategory.dc_Action :
                    Type_DatasheetCategory.dc_Standard;
 

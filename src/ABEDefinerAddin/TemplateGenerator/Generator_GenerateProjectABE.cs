@@ -8,8 +8,8 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using AZCDataModelSvcs;
 using Point = System.Drawing.Point;
-using Logger = ABEDefinerAddin.LogController.Logger;
-using LogLevel = ABEDefinerAddin.LogController.LogLevel;
+using Logger = ABEDefinerAddin.ILogger;
+using LogLevel = ABEDefinerAddin.LogLevel;
 
 namespace ABEDefinerAddin.TemplateGenerator
 {
@@ -61,7 +61,7 @@ namespace ABEDefinerAddin.TemplateGenerator
         /// Adds a line for each edge of the range that has a visible border.
         /// </summary>
         /// <param name="range"></param>
-        void AddLinesForRange(double MM_POINT_SCALE, AZCPage mobjCurrentPage, LinesCollection allLines,
+        void AddLinesForRange(double MM_POINT_SCALE, AZCPage mobjCurrentPage, global::ABEDefinerAddin.TemplateGenerator.LinesCollection allLines,
                 Range range)
         {
             //mixed merge state, don't bother

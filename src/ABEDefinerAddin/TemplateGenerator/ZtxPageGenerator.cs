@@ -2,12 +2,13 @@ namespace ABEDefinerAddin.TemplateGenerator {
     using System;
     using System.Collections.Generic;
     using System.Runtime.InteropServices;
+    using Marshal = ABEDefinerAddin.Marshal;
     using Excel = Microsoft.Office.Interop.Excel;
 
     public class ZtxPageGenerator {
-        [global::Microsoft.Practices.Unity.Dependency]
+        [Unity.Dependency]
         public ILogger Logger{private get;set;}
-        [global::Microsoft.Practices.Unity.Dependency]
+        [Unity.Dependency]
         public ABEDatasheetRef ABEDatasheetRef { private get; set; }
 
         private enum		RepeatDirection				{None = -1, Vertical, Horizontal };

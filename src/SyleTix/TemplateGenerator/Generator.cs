@@ -13,14 +13,10 @@ using Excel = Microsoft.Office.Interop.Excel;
 using ABEDBApp;
 
 
-namespace SyleTix.TemplateGenerator
+namespace ABEDefinerAddin.TemplateGenerator
 {
     public partial class Generator : IDisposable
     {
-        public Generator()
-        {
-        }
-
         private void ExtractDiamondFromShape(Microsoft.Office.Interop.Excel.Shape shpCurrent)
         {
             try
@@ -258,25 +254,25 @@ namespace SyleTix.TemplateGenerator
         {
             if (this._aZCValidator != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(this._aZCValidator);
+                ABEDefinerAddin.Marshal.ReleaseComObject(this._aZCValidator);
             }
             if (this.m_objTemplate != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_objTemplate);
+                ABEDefinerAddin.Marshal.ReleaseComObject(this.m_objTemplate);
             }
         }
         public void Dispose()
         {
             if (this._aZCValidator != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(this._aZCValidator);
+                ABEDefinerAddin.Marshal.ReleaseComObject(this._aZCValidator);
             }
             // Nulling each field after release means a later finalizer run finds null and does not
             // release the same object a second time.
             _aZCValidator = null;
             if (this.m_objTemplate != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_objTemplate);
+                ABEDefinerAddin.Marshal.ReleaseComObject(this.m_objTemplate);
             }
             m_objTemplate = null;
         }

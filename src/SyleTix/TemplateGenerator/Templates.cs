@@ -1,13 +1,18 @@
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Interop.Excel;
 
-namespace SyleTix.TemplateGenerator
+namespace ABEDefinerAddin.TemplateGenerator
 {
     /// <summary>
     /// Layout and font settings for a single field cell, together with the datasheet it belongs to.
     /// </summary>
     public class AdditionalFieldAttributes
     {
+        /// <summary>
+        /// Horizontal and vertical alignment codes; the values are those of the class library's AlignmentType.
+        /// </summary>
+        public enum Alignment { Left, Center, Right }
+
         /// <summary>
         /// X, Y, Width and Height are all given in points.
         /// </summary>
@@ -27,7 +32,7 @@ namespace SyleTix.TemplateGenerator
         public bool FontBold { get; set; }
         public bool FontItalic { get; set; }
         public int FontBackground { get; set; }
-        public BELRAVELDatasheet BELRAVELDatasheet { get; set; }
+        public ABEDatasheet ABEDatasheet { get; set; }
 
         public string ValueFieldType;
     }

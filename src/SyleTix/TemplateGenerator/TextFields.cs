@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Microsoft.Office.Interop.Excel;
 
-namespace SyleTix.TemplateGenerator
+namespace ABEDefinerAddin.TemplateGenerator
 {
     /// <summary>
     /// The list order is the print order: each field after the first is placed at the end of the

@@ -4,10 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using Microsoft.Office.Interop.Excel;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Vbe.Interop;
 
-namespace SyleTix.TemplateGenerator
+namespace ABEDefinerAddin.TemplateGenerator
 {
     /// <summary>
     /// Builds a macro-enabled template from a copy of an open workbook, so the source workbook
@@ -35,7 +35,7 @@ namespace SyleTix.TemplateGenerator
         public ILogger Logger { private get; set; }
 
         [Dependency]
-        public BELRAVELDatasheetRef BELRAVELDatasheetRef { private get; set; }
+        public ABEDatasheetRef ABEDatasheetRef { private get; set; }
 
         [Dependency]
         public IUnityContainer UnityContainer { private get; set; }
@@ -140,10 +140,10 @@ namespace SyleTix.TemplateGenerator
                 // add workbook custom properties
                 CustomDocumentProperties.Set(ztxWorkbook, "Connected", "0");
                 // Stored as "Title:CheckSum", with a colon between the two parts.
-                CustomDocumentProperties.Set(ztxWorkbook, "TempIDAndCheckNum", $"{BELRAVELDatasheetRef.BELRAVELDatasheet.Properties.Title}:{BELRAVELDatasheetRef.BELRAVELDatasheet.CheckSum}");
-                CustomDocumentProperties.Set(ztxWorkbook, "TemplateClassViewName", BELRAVELDatasheetRef.BELRAVELDatasheet.Properties.DatasheetClassView);
+                CustomDocumentProperties.Set(ztxWorkbook, "TempIDAndCheckNum", $"{ABEDatasheetRef.ABEDatasheet.Properties.Title}:{ABEDatasheetRef.ABEDatasheet.CheckSum}");
+                CustomDocumentProperties.Set(ztxWorkbook, "TemplateClassViewName", ABEDatasheetRef.ABEDatasheet.Properties.DatasheetClassView);
 
-                var viewOptions = BELRAVELDatasheetRef.BELRAVELDatasheet.Properties.ViewDatasheetOptions;
+                var viewOptions = ABEDatasheetRef.ABEDatasheet.Properties.ViewDatasheetOptions;
              
                 // Boolean options are written as "T" or "F".
                 CustomDocumentProperties.Set(ztxWorkbook, "FieldEmphasis", viewOptions.ShowModifiedFieldFlag ? "T" : "F");
@@ -151,7 +151,7 @@ namespace SyleTix.TemplateGenerator
                 CustomDocumentProperties.Set(ztxWorkbook, "FieldEmphasisItalic", viewOptions.EmphasisModifiedFieldsWithItalic ? "T" : "F");
                 CustomDocumentProperties.Set(ztxWorkbook, "FieldEmphasisUnderline", viewOptions.EmphasisModifiedFieldsWithUnderline ? "T" : "F");
                 
-                CustomDocumentProperties.Set(ztxWorkbook, "AZHelpFile", BELRAVELDatasheetRef.BELRAVELDatasheet.Properties.HeplFileUri);
+                CustomDocumentProperties.Set(ztxWorkbook, "AZHelpFile", ABEDatasheetRef.ABEDatasheet.Properties.HeplFileUri);
                 
                 // Remove the definer's custom XML part
                 var customXmlParts = ztxWorkbook.CustomXMLParts;

@@ -1,6 +1,6 @@
 using ABEDefinerAddin.Composite.Events;
 using System.Windows.Threading;
-using Microsoft.Practices.Unity;
+using Unity;
 
 
 

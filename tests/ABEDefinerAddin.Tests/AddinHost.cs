@@ -1,0 +1,96 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Microsoft.Office.Tools.Ribbon;
+using Unity;
+using Xunit;
+using Excel = Microsoft.Office.Interop.Excel;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ABEDefinerAddin.Tests
+{
+    /// <summary>
+    /// Starts the add-in as the host does: the stand-in Excel, ThisAddIn's startup and Ribbon1 with its Load.
+    /// Collects what the add-in logs.
+    /// </summary>
+    internal sealed class AddinHost : IDisposable
+    {
+        private readonly StringBuilder _log = new StringBuilder();
+        private readonly TraceListener _listener;
+
+        public AddinHost(bool openWorkspace = true, bool newWorkbook = true)
+        {
+            Excel = new Excel.Application();
+            AddIn = new ThisAddIn(Excel);
+            AddIn.ThisAddIn_Startup(null, EventArgs.Empty);
+            Ribbon = new Ribbon1();
+            Globals.Ribbons.Add(Ribbon);
+            Ribbon.PerformLoad();
+            _listener = new TextWriterTraceListener(new StringWriter(_log));
+            Trace.Listeners.Add(_listener);
+            Trace.AutoFlush = true;
+            if (openWorkspace) Ribbon.OpenWorkspace(Workspace);
+            if (newWorkbook) Excel.Workbooks.Add();
+        }
+
+        public Excel.Application Excel { get; }
+        public ThisAddIn AddIn { get; }
+        public Ribbon1 Ribbon { get; }
+        public string Log => _log.ToString();
+
+        public static string Workspace => Path.Combine(Path.GetDirectoryName(typeof(AddinHost).Assembly.Location), "workspaces", "Sample");
+
+        public ABEDatasheet Datasheet => AddIn.Container.Resolve<ABEDatasheetRef>().ABEDatasheet;
+
+        public Excel.Worksheet Sheet => Excel.ActiveSheet;
+
+        public Excel.Range Select(string address)
+        {
+            Excel.Range range = Sheet.Range[address];
+            range.Select();
+            return range;
+        }
+
+        /// <summary>
+        /// Clicks a ribbon control by name, as a user does.
+        /// </summary>
+        public void Click(string name)
+        {
+            Ribbon.Components.OfType<RibbonButton>().Single(c => c.Name == name).PerformClick();
+        }
+
+        /// <summary>
+        /// Lets the next modal form of type T be driven by the test when it shows.
+        /// </summary>
+        public static void WhenShown<T>(Action<T> drive) where T : Form
+        {
+            EventHandler handler = null;
+            handler = (sender, e) =>
+            {
+                T form = System.Windows.Forms.Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                System.Windows.Forms.Application.Idle -= handler;
+                drive(form);
+            };
+            System.Windows.Forms.Application.Idle += handler;
+        }
+
+        /// <summary>
+        /// The control of the form with that name, found among all its children.
+        /// </summary>
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        public void Dispose()
+        {
+            Trace.Listeners.Remove(_listener);
+            AddIn.ThisAddIn_Shutdown(null, EventArgs.Empty);
+        }
+    }
+}
