@@ -42,7 +42,18 @@ namespace ABEDefinerAddin.Tests
         public Ribbon1 Ribbon { get; }
         public string Log => _log.ToString();
 
-        public static string Workspace => Path.Combine(Path.GetDirectoryName(typeof(AddinHost).Assembly.Location), "workspaces", "Sample");
+        /// <summary>
+        /// A fresh copy of the sample workspace, so that templates written by one test are not seen by another.
+        /// </summary>
+        public string Workspace { get; } = CopyOf(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "workspaces", "Sample"));
+
+        public static string CopyOf(string folder)
+        {
+            string copy = Path.Combine(Path.GetTempPath(), "abe-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(copy);
+            foreach (string file in Directory.GetFiles(folder)) File.Copy(file, Path.Combine(copy, Path.GetFileName(file)));
+            return copy;
+        }
 
         public ABEDatasheet Datasheet => AddIn.Container.Resolve<ABEDatasheetRef>().ABEDatasheet;
 
