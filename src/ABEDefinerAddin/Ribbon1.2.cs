@@ -235,12 +235,12 @@ namespace ABEDefinerAddin
                         if (mergedCellRange.Row != cell.Row || mergedCellRange.Column != cell.Column) continue;
                         // This catch takes any exception, while the one for unmerged cells takes
                         // only COMException; cell.Name throws when the cell has no name.
-                        try { fieldNameToBeCopied = cell.Name.Name(); }
+                        try { fieldNameToBeCopied = cell.Name.Name; }
                         catch { fieldNameToBeCopied = string.Empty; }
                     }
                     else
                     {
-                        try { fieldNameToBeCopied = cell.Name.Name(); }
+                        try { fieldNameToBeCopied = cell.Name.Name; }
                         catch (COMException) { fieldNameToBeCopied = string.Empty; }
                     }
 

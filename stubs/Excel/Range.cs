@@ -128,10 +128,11 @@ namespace Microsoft.Office.Interop.Excel
         public Indexer<Characters> Characters => new Indexer<Characters>((start, length) => new Characters(this));
         public RangeAddress Address => new RangeAddress(this);
 
-        // The workbook Name that refers to exactly this range; Excel fails when there is none.
+        // The workbook Name that refers to exactly this range (for the top-left cell of a merged area, to
+        // that area, as Excel treats a merged cell); Excel fails when there is none.
         public dynamic Name
         {
-            get => Sheet.Book.Names.List.FirstOrDefault(n => n.Target != null && n.Target.Same(this))
+            get => Sheet.Book.Names.List.FirstOrDefault(n => n.Target != null && (n.Target.Same(this) || n.Target.Same(MergeArea) && MergeArea.R1 == R1 && MergeArea.C1 == C1))
                 ?? throw new COMException("No name refers to " + Address[true, true], unchecked((int)0x800A03EC));
             set => Sheet.Book.Names.Add((string)value, this);
         }

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.Office.Tools.Ribbon;
@@ -88,6 +89,19 @@ namespace ABEDefinerAddin.Tests
                 drive(form);
             };
             System.Windows.Forms.Application.Idle += handler;
+        }
+
+        /// <summary>
+        /// Answers the next folder dialog with the folder, as a user picks it and clicks OK.
+        /// </summary>
+        public static void WhenFolderAsked(string folder)
+        {
+            WhenShown<Form>(form =>
+            {
+                var dialog = (FolderBrowserDialog)form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                dialog.SelectedPath = folder;
+                form.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+            });
         }
 
         /// <summary>

@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using Xunit;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace ABEDefinerAddin.Tests
 {
@@ -17,14 +19,88 @@ namespace ABEDefinerAddin.Tests
                 Assert.False(host.Ribbon.AddButton.Enabled);
                 Assert.True(host.Ribbon.WorkspaceOpenButton.Enabled);
 
-                host.Ribbon.OpenWorkspace(host.Workspace);
-                Assert.True(host.Ribbon.AddButton.Enabled, host.Log);
+                AddinHost.WhenFolderAsked(host.Workspace);
+                host.Click("WorkspaceOpenButton");
+                Assert.True(host.Ribbon.AddButton.Enabled);
                 Assert.True(host.Ribbon.WorkspaceCloseButton.Enabled);
                 Assert.False(host.Ribbon.WorkspaceOpenButton.Enabled);
 
                 host.Click("WorkspaceCloseButton");
                 Assert.False(host.Ribbon.AddButton.Enabled);
                 Assert.True(host.Ribbon.WorkspaceOpenButton.Enabled);
+            }
+        }
+
+        /// <summary>
+        /// Writes a workbook of the older format: field definitions in cell comments, settings in AZ* properties.
+        /// </summary>
+        internal static string OlderWorkbook(Excel.Application excel, string folder, string name)
+        {
+            excel.EnableEvents = false;
+            Excel.Workbook wb = excel.Workbooks.Add();
+            Excel.Worksheet sheet = wb.ActiveSheet;
+            sheet.Range["B2"].Value = "Tag";
+            sheet.Range["B2"].AddComment("<AZField><FieldType>Value</FieldType><FieldID>Field1</FieldID><ArrayField>false</ArrayField>" +
+                "<AZValue><Route>Process:Pump.Tag</Route><NumberOfLines>1</NumberOfLines><ReadOnly>True</ReadOnly></AZValue></AZField>");
+            sheet.Range["C2"].Value = "UOM";
+            sheet.Range["C2"].AddComment("<AZField><FieldType>Dimension</FieldType><FieldID>Field2</FieldID><ArrayField>false</ArrayField>" +
+                "<AZDimension><Units>Pressure</Units></AZDimension></AZField>");
+            wb.CustomDocumentProperties.Add("AZTitle", false, Microsoft.Office.Core.MsoDocProperties.msoPropertyTypeString, "Pump datasheet");
+            wb.CustomDocumentProperties.Add("AZClassView", false, Microsoft.Office.Core.MsoDocProperties.msoPropertyTypeString, "Process");
+            wb.CustomDocumentProperties.Add("AZFieldNumber", false, Microsoft.Office.Core.MsoDocProperties.msoPropertyTypeString, "2");
+            wb.CustomDocumentProperties.Add("AZCase1", false, Microsoft.Office.Core.MsoDocProperties.msoPropertyTypeString, "Design");
+            string path = Path.Combine(folder, name);
+            wb.SaveAs(path);
+            wb.Close(false);
+            excel.EnableEvents = true;
+            return path;
+        }
+
+        [Fact]
+        public void AnOlderWorkbookIsMigratedOnOpen()
+        {
+            using (var host = new AddinHost(newWorkbook: false))
+            {
+                string path = OlderWorkbook(host.Excel, host.Workspace, "older.xlsm");
+
+                Excel.Workbook wb = host.Excel.Workbooks.Open(path);
+
+                var value = Assert.IsType<ABEValue>(host.Datasheet.Fields["Field1"]);
+                Assert.Equal("Process:Pump.Tag", value.GetRoute());
+                Assert.True(value.ReadOnly);
+                Assert.IsType<ABEDimension>(host.Datasheet.Fields["Field2"]);
+                Assert.Equal("Pump datasheet", host.Datasheet.Properties.Title);
+                Assert.Contains("Design", host.Datasheet.Cases);
+                Assert.Equal("Field1", ((Excel.Worksheet)wb.ActiveSheet).Range["B2"].Name.Name);
+                Assert.Equal(0, ((Excel.Worksheet)wb.ActiveSheet).Comments.Count);
+                Assert.Equal(0, wb.CustomDocumentProperties.Count);
+                Assert.False(wb.Saved);
+            }
+        }
+
+        [Fact]
+        public void BatchMigrateConvertsEveryOlderWorkbookOfAFolder()
+        {
+            using (var host = new AddinHost(newWorkbook: false))
+            {
+                string folder = Path.Combine(host.Workspace, "batch");
+                Directory.CreateDirectory(folder);
+                OlderWorkbook(host.Excel, folder, "one.xlsm");
+                OlderWorkbook(host.Excel, folder, "two.xlsm");
+                host.Excel.Workbooks.Add();
+
+                AddinHost.WhenFolderAsked(folder);
+                host.Click("buttonMigrateDatasheetsInBatch");
+
+                Assert.Equal(1, host.Excel.Workbooks.Count);
+                foreach (string name in new[] { "one.xlsm", "two.xlsm" })
+                {
+                    Excel.Workbook wb = host.Excel.Workbooks.Open(Path.Combine(folder, name));
+                    Assert.Equal(0, ((Excel.Worksheet)wb.ActiveSheet).Comments.Count);
+                    Assert.Equal("Pump datasheet", host.Datasheet.Properties.Title);
+                    Assert.Equal("Process:Pump.Tag", host.Datasheet.Fields["Field1"].GetRoute());
+                    wb.Close(false);
+                }
             }
         }
     }
