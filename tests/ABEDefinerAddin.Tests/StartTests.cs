@@ -31,6 +31,33 @@ namespace ABEDefinerAddin.Tests
             }
         }
 
+        [Fact]
+        public void ASavedWorkbookReopenedHasItsDatasheetBack()
+        {
+            using (var host = new AddinHost())
+            {
+                host.Select("B2");
+                host.Click("AddValueButton");
+                host.Select("B3");
+                host.Click("AddCheckboxButton");
+                host.Datasheet.Properties.Title = "Pump datasheet";
+                host.Datasheet.RadioGroups.Add("Group1", new RadioGroup("Group1", "Service", "Process:Pump.Service", "Default", false));
+                string path = Path.Combine(host.Workspace, "saved.xlsm");
+                host.Excel.ActiveWorkbook.SaveAs(path);
+                host.Excel.ActiveWorkbook.Close(false);
+                host.Excel.Workbooks.Add();
+                Assert.Empty(host.Datasheet.Fields);
+
+                host.Excel.Workbooks.Open(path);
+
+                Assert.IsType<ABEValue>(host.Datasheet.Fields["Field1"]);
+                Assert.IsType<ABECheckBox>(host.Datasheet.Fields["Field2"]);
+                Assert.Equal("Pump datasheet", host.Datasheet.Properties.Title);
+                Assert.Equal("Service", host.Datasheet.RadioGroups["Group1"].Name);
+                Assert.Equal("Field3", host.Datasheet.GetNextFieldId());
+            }
+        }
+
         /// <summary>
         /// Writes a workbook of the older format: field definitions in cell comments, settings in AZ* properties.
         /// </summary>
