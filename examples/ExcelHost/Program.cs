@@ -17,6 +17,9 @@ namespace ExcelHost
         [STAThread]
         private static void Main()
         {
+            // The commands run on this thread's message loop, so that modeless dialogs stay usable between them.
+            var pump = new System.Windows.Forms.Control();
+            pump.CreateControl();
             _excel = new Excel.Application();
             var addIn = new ThisAddIn(_excel);
             addIn.ThisAddIn_Startup(null, EventArgs.Empty);
@@ -26,22 +29,31 @@ namespace ExcelHost
             Trace.Listeners.Add(new ConsoleTraceListener());
             Console.WriteLine("ExcelHost ready: new | open PATH | save [PATH] | close | sheet NAME | select RANGE | set RANGE TEXT | merge RANGE | click CONTROL | show | ribbon | quit");
 
-            string line;
-            while ((line = Console.ReadLine()) != null)
+            var reader = new System.Threading.Thread(() =>
             {
-                string[] words = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
-                if (words.Length == 0) continue;
-                if (words[0] == "quit") break;
-                try
+                string line;
+                while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
                 {
-                    Run(words, line.Trim());
+                    string command = line.Trim();
+                    if (command.Length > 0) pump.Invoke((Action)(() => RunLine(command)));
                 }
-                catch (Exception e)
-                {
-                    Console.WriteLine($"error: {e.GetType().Name}: {e.Message}");
-                }
-            }
+                pump.BeginInvoke((Action)System.Windows.Forms.Application.ExitThread);
+            }) { IsBackground = true };
+            reader.Start();
+            System.Windows.Forms.Application.Run();
             addIn.ThisAddIn_Shutdown(null, EventArgs.Empty);
+        }
+
+        private static void RunLine(string line)
+        {
+            try
+            {
+                Run(line.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries), line);
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine($"error: {e.GetType().Name}: {e.Message}");
+            }
         }
 
         private static void Run(string[] words, string line)

@@ -86,7 +86,7 @@ namespace ABEDefinerAddin
             // the caller whether anything changed.
             if (ABEField.DoReplaceRoute(Route, find, replace, validateRoute))
             {
-                SetRoute(replace);
+                SetRoute(Route.Replace(find, replace));
                 result = true;
             }
 

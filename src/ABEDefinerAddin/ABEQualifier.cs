@@ -139,9 +139,9 @@ namespace ABEDefinerAddin
 
         internal override bool ReplaceRoute(string find, string replace, ValidateRoute validateRoute)
         {
-            // Unlike the check box, this only reports whether a match was found; it does not
-            // assign the new route here.
-            return DoReplaceRoute(Route, find, replace, validateRoute);
+            if (!DoReplaceRoute(Route, find, replace, validateRoute)) return false;
+            Route = Route.Replace(find, replace);
+            return true;
         }
 
         public override bool ShouldHaveRoute()

@@ -111,7 +111,7 @@ namespace ABEDefinerAddin
             bool changed = false;
             if( DoReplaceRoute(Route, find,replace,validateRoute))
             {
-                SetRoute(replace);
+                SetRoute(Route.Replace(find, replace));
                 changed = true;
             }
             return changed;

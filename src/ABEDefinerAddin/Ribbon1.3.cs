@@ -257,17 +257,9 @@ namespace ABEDefinerAddin
             _replaceRouteForm = new ReplaceRouteForm();
             _unityContainer.BuildUp<ReplaceRouteForm>(_replaceRouteForm);
 
-            // The modeless form runs on its own STA thread with its own dispatcher loop. Closing
-            // the form shuts that loop down, which ends the thread.
-            Thread thread = new Thread(() =>
-            {
-                _replaceRouteForm.Show(new Win32Window(Globals.ThisAddIn.Application.Hwnd));
-                _replaceRouteForm.Closed += (sender2, e2) => Dispatcher.CurrentDispatcher.InvokeShutdown();
-                Dispatcher.Run();
-            });
-
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
+            // The modeless form runs on the ribbon's thread: under Mono a second message loop on its own
+            // STA thread is not pumped (the dispatcher loop) or locks up the windowing driver.
+            _replaceRouteForm.Show(new Win32Window(Globals.ThisAddIn.Application.Hwnd));
         }
         void OnClickEditOverspillButton(object sender, RibbonControlEventArgs e)
         {

@@ -200,7 +200,7 @@ namespace ABEDefinerAddin
             });
 
             //  set a wildcard index to each ABE field
-            int index = 0;
+            int index = presenter.indexToSet;
             ABEDatasheetRef.ABESpreadsheet.ForEachNamedRange((range, rangeName) =>
             {
 

@@ -56,6 +56,7 @@ namespace ABEDefinerAddin
             this.AddCheckboxButton = this.Factory.CreateRibbonButton();
             this.AddRadioButton = this.Factory.CreateRibbonButton();
             this.RadioGroupsButton = this.Factory.CreateRibbonButton();
+            this.QualifierGroupsButton = this.Factory.CreateRibbonButton();
             this.SetRepeatAreaButton = this.Factory.CreateRibbonButton();
             this.ReplaceButton = this.Factory.CreateRibbonButton();
             this.EditingCasesButton = this.Factory.CreateRibbonButton();
@@ -167,6 +168,7 @@ namespace ABEDefinerAddin
             this.EditingGroup.Items.Add(this.separator1);
             this.EditingGroup.Items.Add(this.AddButton);
             this.EditingGroup.Items.Add(this.RadioGroupsButton);
+            this.EditingGroup.Items.Add(this.QualifierGroupsButton);
             this.EditingGroup.Items.Add(this.SetRepeatAreaButton);
             this.EditingGroup.Items.Add(this.ReplaceButton);
             this.EditingGroup.Items.Add(this.EditingCasesButton);
@@ -285,6 +287,17 @@ namespace ABEDefinerAddin
             this.RadioGroupsButton.ScreenTip = "Edit radio and checkbox groups";
             this.RadioGroupsButton.ShowImage = true;
             this.RadioGroupsButton.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.OnClickEditRadioGroups);
+            // 
+            // QualifierGroupsButton
+            // 
+            this.QualifierGroupsButton.Description = "Edit qualifier groups";
+            this.QualifierGroupsButton.Enabled = false;
+            this.QualifierGroupsButton.Label = "Qualifier Groups";
+            this.QualifierGroupsButton.Name = "QualifierGroupsButton";
+            this.QualifierGroupsButton.OfficeImageId = "GroupMarginsAndPadding";
+            this.QualifierGroupsButton.ScreenTip = "Edit qualifier groups";
+            this.QualifierGroupsButton.ShowImage = true;
+            this.QualifierGroupsButton.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.OnClickEditQualifierGroups);
             // 
             // SetRepeatAreaButton
             // 
@@ -630,5 +643,6 @@ namespace ABEDefinerAddin
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup HelpGroup;
         internal Microsoft.Office.Tools.Ribbon.RibbonButton BasicEngineeringHelpButton;
         internal Microsoft.Office.Tools.Ribbon.RibbonButton DocumentationButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton QualifierGroupsButton;
     }
 }

@@ -228,6 +228,7 @@ namespace ABEDefinerAddin
         void OnClickEditRadioGroups(object sender, RibbonControlEventArgs e)
         {
             EditRadioButtonGroupsPresenter radioButtonGroupsPresenter = new EditRadioButtonGroupsPresenter();
+            radioButtonGroupsPresenter.RadioGroupsNumber = ABEDatasheetRef.ABEDatasheet.RadioGroupsNumber;
             foreach (string _case in ABEDatasheetRef.ABEDatasheet.Cases)
             {
                 radioButtonGroupsPresenter.Cases.Add(_case);

@@ -137,7 +137,7 @@ namespace ABEDefinerAddin
         public void ReplaceRouteEventForRibonPresenterHandler (ReplaceRouteEventForRibonPresenterData obj)
         {
             var field = _abeDatasheetRef.ABEDatasheet.Fields[obj._name];
-            if (field.ReplaceRoute (obj._name, obj._replace, obj._validateRoute))
+            if (field.ReplaceRoute (obj._find, obj._replace, obj._validateRoute))
             {
                 field.FixValueAndDimensionFieldsLinks(obj._name, _abeDatasheetRef.ABEDatasheet.Fields, x => _eventAggregator.GetEvent<ExcelSetDimensionFieldBackRangeValueToUomEvent>().Publish(x));
                 _logger.WriteLine(LogLevel.INFO, $"Succesfully replaced route in {obj._name}");

@@ -28,7 +28,9 @@ namespace Microsoft.Office.Interop.Excel
         public dynamic ActiveSheet => ActiveWorkbook?.Active;
         public dynamic Selection => ActiveWorkbook?.Active?.Selection;
         public Sheets Worksheets => ActiveWorkbook?.Worksheets;
-        public int Hwnd => 0;
+        // Excel's main window: a hidden window of this process, made when first asked for, that dialogs take as owner.
+        private System.Windows.Forms.Form _window;
+        public int Hwnd => (int)(_window ?? (_window = new System.Windows.Forms.Form { ShowInTaskbar = false, Text = "Excel" })).Handle;
         public bool DisplayAlerts { get; set; } = true;
         public bool ScreenUpdating { get; set; } = true;
         public bool EnableEvents { get; set; } = true;

@@ -190,6 +190,5 @@ namespace Microsoft.Office.Interop.Excel
         public Range RefersToRange => Target ?? throw new COMException(Name + " does not refer to a range", unchecked((int)0x800A03EC));
         public void Delete() => owner.List.Remove(this);
         public override string ToString() => Name;
-        public static implicit operator string(DefinedName name) => name?.Name;
     }
 }

@@ -7,6 +7,8 @@ namespace ABEDefinerAddin.FieldPropertyForms
         private List<string> _views = new List<string>();
         private List<string> _cases = new List<string>();
 
+        public ABEValue ABEValue { get; set; }
+
         public List<string> Views
         {
             get { return _views; }

@@ -28,10 +28,9 @@ namespace ABEDefinerAddin.TemplateGenerator
 
             string name = rangeIn.Name.Name; //store the name of the range so that it can be used to find the control in the field
             ABECheckRadioBase control = ABEDatasheetRef.GetField(name) as ABECheckRadioBase;
+            Excel.Shape control_shape = null;
             if (control != null) //special conditional to convert checkboxes from excel to HTML checkboxes
             {
-                Excel.Shape control_shape = null;
-
                 //First, try to find a shape with identical name.
                 try
                 {
@@ -52,8 +51,8 @@ namespace ABEDefinerAddin.TemplateGenerator
                     catch(ArgumentException){ } //exception thrown if no such shape exists.
                 }
 
-                // Underline-style controls, and controls with no matching shape, keep X, Y, Width
-                // and Height at whatever AdditionalFieldAttributes starts with.
+                // Underline-style controls, and controls with no matching shape, take the cell's
+                // box below.
                 if (control_shape != null && control.Style != ABECheckRadioBase.CheckBoxStyle.Underline)
                 { 
                     // Checkbox and option-button fields take their box from the drawn shape, not
@@ -72,7 +71,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                     Marshal.FinalReleaseComObject(control_shape);
                 }
             }
-            else
+            if (control_shape == null || control.Style == ABECheckRadioBase.CheckBoxStyle.Underline)
             {
                 // The field is inset 2 points on each side, so Width loses 4 points in total.
                 newAdditionalFieldAttributes.X = (int)((rangeToCheck.Left + 2) * MM_POINT_SCALE);

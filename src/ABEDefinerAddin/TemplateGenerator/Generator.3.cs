@@ -128,10 +128,14 @@ namespace ABEDefinerAddin.TemplateGenerator {
         s2 = ft.GetType() != typeof(bool) ? ft.ToString()
           : "#N/A";
         // Forcing fit-to-pages wide and tall to #N/A through the Excel 4 macro makes Zoom readable
-        // as a number; the following macro puts the saved values back.
+        // as a number; the following macro puts the saved values back. The macro acts on the
+        // active sheet, so the sheet is activated for it and the active one is put back.
+        Worksheet activeSheet = ExcelApplication.ActiveSheet;
+        worksheet.Activate();
         ExcelApplication.ExecuteExcel4Macro("PAGE.SETUP(,,,,,,,,,,,,{#N/A,#N/A})");
         z = (double) ps.Zoom;
         ExcelApplication.ExecuteExcel4Macro("PAGE.SETUP(,,,,,,,,,,,,{" + s1 + "," + s2 + "})");
+        activeSheet.Activate();
         ps = null;
       }
       catch (System.Drawing.Printing.InvalidPrinterException) {
@@ -306,14 +310,13 @@ namespace ABEDefinerAddin.TemplateGenerator {
           case Microsoft.Office.Core.MsoShapeType.msoAutoShape: {
             st = sh.Name;
             draw = true;
-            // A name that starts with "Field" or '$' and has a '-' after the first character is
-            // tested on its prefix; shapes that are ABE fields are not drawn.
+            // A name that starts with "Field" or '$' is tested on its part before a '-' (the whole
+            // name when it has none); shapes that are ABE fields are not drawn.
             var i = st.IndexOf('-');
-            if (i > 0)
-              if (st.IndexOf("Field") == 0 || st.IndexOf('$') == 0) {
-                stb = st.Substring(0, i);
-                draw = !ABEDatasheetRef.IsAbeField(stb);
-              }
+            if (st.IndexOf("Field") == 0 || st.IndexOf('$') == 0) {
+              stb = i > 0 ? st.Substring(0, i) : st;
+              draw = !ABEDatasheetRef.IsAbeField(stb);
+            }
 
             if (!draw) break;
             if (sh.AutoShapeType == Microsoft.Office.Core.MsoAutoShapeType.msoShapeOval)

@@ -87,13 +87,13 @@ namespace ABEDefinerAddin.TemplateGenerator
                             // RefersToRange.Name gives the range's primary name. Only that name is
                             // kept, so a second name on the same cell or range produces a warning
                             // instead of a field.
-                            if (name.Name.Equals(r.Name))
+                            if (name.Name.Equals(r.Name.Name))
                             {
                                 abeNameList.Add(name);
                             }
                             else
                             {
-                                Logger.WriteLine(LogLevel.WARNING, name.Name + " is in the same cell/range as " + r.Name + " and will be ignored. Location" + name.RefersTo);
+                                Logger.WriteLine(LogLevel.WARNING, name.Name + " is in the same cell/range as " + r.Name.Name + " and will be ignored. Location" + name.RefersTo);
                             }
                         }
                     }
@@ -200,10 +200,10 @@ namespace ABEDefinerAddin.TemplateGenerator
                         foreach (Office.Name objName in pageLinks)
                         {
                             Microsoft.Office.Interop.Excel.Range r1 = objName.RefersToRange;
-                            // Only an address equal to a single cell key removes anything. The
-                            // cells of a multi-cell named range, such as "$A$1:$B$2", stay in the
-                            // dictionary and are drawn again as unused cells.
-                            unused.Remove(r1.Address[System.Type.Missing, System.Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, System.Type.Missing, System.Type.Missing]);
+                            // Every cell of the field's (merged) range is taken out, so its text
+                            // and borders are not drawn again as unused cells.
+                            foreach (Office.Range cell in r1.MergeArea)
+                                unused.Remove(cell.Address[System.Type.Missing, System.Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, System.Type.Missing, System.Type.Missing]);
                         }
 
                         foreach (KeyValuePair<string, Office.Range> kvp in unused)

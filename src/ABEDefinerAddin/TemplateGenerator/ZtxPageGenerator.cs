@@ -40,7 +40,7 @@ namespace ABEDefinerAddin.TemplateGenerator {
                     // Only names that start with "Field" and resolve to a range pass this check. A
                     // name whose RefersToRange throws, for example a constant or a #REF!, is
                     // skipped by the catch.
-                    if (name.Name.IndexOf("Field") == 0 && ABEDatasheetRef.IsAbeField(range.Name)) {
+                    if (name.Name.IndexOf("Field") == 0 && ABEDatasheetRef.IsAbeField(range.Name.Name)) {
                         list.Add(name);
                     }
                 } catch {
@@ -59,18 +59,20 @@ namespace ABEDefinerAddin.TemplateGenerator {
 				return;
 
 			ws.Activate();
-			// Assigns a random code name so the injected radio-group macros have a sheet module to
-			// target. The value can range from "A1" to "A9999999".
-			ws._CodeName = "A" + new Random().Next(1, 10000000);
 			CustomPageProperties.Set(ws, "TemplatePageId", string.Format("{0}!!{1}", ws.Name, pageIndex));
 
             string strRepeatArea = ABEDatasheetRef.ABEDatasheet.RepeatArea;
 			
-			if(!string.IsNullOrEmpty(strRepeatArea)){
+			// The repeat area is the one of the sheet named before '=' (by code name, or by name when
+			// it has none), as the template's page has it.
+			if(!string.IsNullOrEmpty(strRepeatArea) && strRepeatArea.Split('=')[0] == (string.IsNullOrEmpty(ws.CodeName) ? ws.Name : ws.CodeName)){
 				CustomPageProperties.Set(ws, "CLRepeatArea", strRepeatArea);
 				RetrieveRepeatAreaProperties(strRepeatArea);
 				CustomPageProperties.Set(ws, "CLRepeatRange", string.Format("{0}!!{1}!!{2}!!{3}!!{4}", (int)m_RepeatDirection, m_nLeft, m_nRight, m_nTop, m_nBottom));
 			}
+			// Assigns a random code name so the injected radio-group macros have a sheet module to
+			// target. The value can range from "A1" to "A9999999".
+			ws._CodeName = "A" + new Random().Next(1, 10000000);
 
 			// make note in worksheet of the white area
 			Excel.Range NextWhiteAreaCell = ws.Cells.Find("*", Type.Missing,

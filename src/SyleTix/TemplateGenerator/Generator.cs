@@ -103,20 +103,13 @@ namespace ABEDefinerAddin.TemplateGenerator
                 Microsoft.Office.Interop.Excel.LineFormat objLineFormat = shpCurrent.Line;
                 System.Int16 iLineWeight = (System.Int16)objLineFormat.Weight;
 
-                int iDeltaX = (iLeft2 - iLeft1) / 4;
-
-                int iLastX = iLeft1 + iDeltaX;
-                int iLastY = (iTop1 + iTop2) / 2;
-
-                int iX3 = iLeft2 - iDeltaX;
+                // The apex is at the top middle, the base along the bottom edge.
+                int iLastX = (iLeft1 + iLeft2) / 2;
 
                 uint iColor = (uint)(objLineFormat.ForeColor.RGB);
-                m_objCurrentPage.AddLine(iLastX, iTop1, iX3, iTop1, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iX3, iTop1, iLeft2, iLastY, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iLeft2, iLastY, iX3, iTop2, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iX3, iTop2, iLastX, iTop2, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iLastX, iTop2, iLeft1, iLastY, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iLeft1, iLastY, iLastX, iTop1, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iLastX, iTop1, iLeft2, iTop2, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iLeft2, iTop2, iLeft1, iTop2, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iLeft1, iTop2, iLastX, iTop1, iColor, iLineWeight);
             }
             catch (System.Exception ex3)
             {

@@ -410,9 +410,9 @@ namespace ABEDefinerAddin.TemplateGenerator
 
                 case -4108: //Center alignment
                     
-                    // This centers the text box by its top edge, unlike the top and bottom cases,
-                    // which work from the text's bottom.
-                    dblTop = range.Top + ((range.Height - sngTextHeight) * 0.5);
+                    // Y is the bottom of the text, so the text's bottom sits half its height below
+                    // the cell's middle.
+                    dblTop = range.Top + ((range.Height + sngTextHeight) * 0.5);
                     break;
 
                 default:
@@ -523,7 +523,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                 case -4170: //xlDownward:
                     // Lines of upward or downward text are spread across X, and the step direction
                     // is flipped between the two branches.
-                    if ((bool)(range.VerticalAlignment == -4171)) //xlUpward
+                    if ((bool)(range.Orientation == -4171)) //xlUpward
                     {
                         nDir = iLineNumber > iNumberOfLines * 0.5 ? 1 : -1;
                     }

@@ -69,8 +69,8 @@ namespace ABEDefinerAddin.TemplateGenerator
                 // The copy sits beside the target as "tmp_" plus the file name; for
                 // "C:\out\sheet.ztx" that gives "C:\out\tmp_sheet.xlsm". It is deleted first so
                 // SaveCopyAs never meets an old file.
-                workbookTempPathFilename = Path.GetDirectoryName(explicitXlsmPath) + "\\tmp_" +
-                                           Path.GetFileName(explicitXlsmPath);
+                workbookTempPathFilename = Path.Combine(Path.GetDirectoryName(explicitXlsmPath), "tmp_" +
+                                           Path.GetFileName(explicitXlsmPath));
                 File.Delete(workbookTempPathFilename);
                 inWorkbook.SaveCopyAs(workbookTempPathFilename);
                 
@@ -139,8 +139,8 @@ namespace ABEDefinerAddin.TemplateGenerator
                 
                 // add workbook custom properties
                 CustomDocumentProperties.Set(ztxWorkbook, "Connected", "0");
-                // Stored as "Title:CheckSum", with a colon between the two parts.
-                CustomDocumentProperties.Set(ztxWorkbook, "TempIDAndCheckNum", $"{ABEDatasheetRef.ABEDatasheet.Properties.Title}:{ABEDatasheetRef.ABEDatasheet.CheckSum}");
+                // Stored as "TemplateID:CheckSum"; the template ID is the workbook's file name without its extension.
+                CustomDocumentProperties.Set(ztxWorkbook, "TempIDAndCheckNum", $"{Path.GetFileNameWithoutExtension(inWorkbook.Name)}:{ABEDatasheetRef.ABEDatasheet.CheckSum}");
                 CustomDocumentProperties.Set(ztxWorkbook, "TemplateClassViewName", ABEDatasheetRef.ABEDatasheet.Properties.DatasheetClassView);
 
                 var viewOptions = ABEDatasheetRef.ABEDatasheet.Properties.ViewDatasheetOptions;
