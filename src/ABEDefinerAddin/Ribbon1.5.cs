@@ -64,17 +64,22 @@ namespace ABEDefinerAddin
 
         private void OnClickWorkspaceOpen(object sender, RibbonControlEventArgs e)
         {
-            string folder;
-            using (var dialog = new FolderBrowserDialog { Description = "Select the workspace folder", ShowNewFolderButton = false })
+            string folder = AskForFolder("Select the workspace folder");
+            if (folder != null)
             {
-                if (dialog.ShowDialog(new Win32Window(Globals.ThisAddIn.Application.Hwnd)) != DialogResult.OK)
-                {
-                    return;
-                }
-                folder = dialog.SelectedPath;
+                OpenWorkspace(folder);
             }
+        }
 
-            OpenWorkspace(folder);
+        /// <summary>
+        /// Asks for a folder over Excel's window; null when the user cancels.
+        /// </summary>
+        private static string AskForFolder(string description)
+        {
+            using (var dialog = new FolderBrowserDialog { Description = description, ShowNewFolderButton = false })
+            {
+                return dialog.ShowDialog(new Win32Window(Globals.ThisAddIn.Application.Hwnd)) == DialogResult.OK ? dialog.SelectedPath : null;
+            }
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using ABEDefinerAddin.TemplateGenerator;
 using AZCDataModelSvcs;
 using Microsoft.Office.Tools.Ribbon;
@@ -93,24 +92,11 @@ namespace ABEDefinerAddin
 
         private void OnClickToolsGenerateTemplatesInBatch(object sender, RibbonControlEventArgs e)
         {
-            string folderPath = string.Empty;
-
-            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-            folderBrowserDialog.Description = "Select folder with datasheet .xlsm files";
-            folderBrowserDialog.ShowNewFolderButton = false;
-
-            using (var dialog = folderBrowserDialog)
+            string folderPath = AskForFolder("Select folder with datasheet .xlsm files");
+            if (folderPath != null)
             {
-                var result = dialog.ShowDialog(new Win32Window(Globals.ThisAddIn.Application.Hwnd));
-                if (DialogResult.OK != result)
-                {
-                    return;
-                }
-
-                folderPath = dialog.SelectedPath;
+                GenerateTemplatesInBatch(folderPath);
             }
-
-            GenerateTemplatesInBatch(folderPath);
         }
 
         /// <summary>
