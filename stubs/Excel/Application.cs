@@ -28,9 +28,10 @@ namespace Microsoft.Office.Interop.Excel
         public dynamic ActiveSheet => ActiveWorkbook?.Active;
         public dynamic Selection => ActiveWorkbook?.Active?.Selection;
         public Sheets Worksheets => ActiveWorkbook?.Worksheets;
-        // Excel's main window: a hidden window of this process, made when first asked for, that dialogs take as owner.
+        // Excel's main window, over the whole screen: a hidden window of this process, made when first asked for, that
+        // dialogs take as owner.
         private System.Windows.Forms.Form _window;
-        public int Hwnd => (int)(_window ?? (_window = new System.Windows.Forms.Form { ShowInTaskbar = false, Text = "Excel" })).Handle;
+        public int Hwnd => (int)(_window ?? (_window = new System.Windows.Forms.Form { ShowInTaskbar = false, Text = "Excel", StartPosition = System.Windows.Forms.FormStartPosition.Manual, Bounds = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea })).Handle;
         public bool DisplayAlerts { get; set; } = true;
         public bool ScreenUpdating { get; set; } = true;
         public bool EnableEvents { get; set; } = true;
