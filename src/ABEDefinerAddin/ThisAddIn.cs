@@ -34,7 +34,7 @@ namespace ABEDefinerAddin
             Application.WorkbookOpen += wb => Globals.Ribbons.Ribbon1?.OnWorkbookOpen(wb);
             Application.NewWorkbook += wb => Globals.Ribbons.Ribbon1?.OnNewWorkbook(wb);
             Application.WorkbookBeforeSave += (Excel.Workbook wb, bool saveAsUI, ref bool cancel) => Globals.Ribbons.Ribbon1?.OnWorkbookBeforeSave(wb);
-            Application.WorkbookBeforeClose += (Excel.Workbook wb, ref bool cancel) => Globals.Ribbons.Ribbon1?.SetAbeDefinerTabButtonsVisibility();
+            Application.WorkbookBeforeClose += (Excel.Workbook wb, ref bool cancel) => Globals.Ribbons.Ribbon1?.SetAbeDefinerTabButtonsVisibility(wb);
             Application.SheetActivate += sh => Globals.Ribbons.Ribbon1?.SetAbeDefinerTabButtonsVisibility();
             Application.SheetSelectionChange += (sh, target) => Globals.Ribbons.Ribbon1?.OnSheetSelectionChange(target);
         }

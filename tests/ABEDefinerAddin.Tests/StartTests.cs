@@ -25,6 +25,10 @@ namespace ABEDefinerAddin.Tests
                 Assert.True(host.Ribbon.WorkspaceCloseButton.Enabled);
                 Assert.False(host.Ribbon.WorkspaceOpenButton.Enabled);
 
+                host.Excel.ActiveWorkbook.Close(false);
+                Assert.False(host.Ribbon.AddButton.Enabled);
+                host.Excel.Workbooks.Add();
+
                 host.Click("WorkspaceCloseButton");
                 Assert.False(host.Ribbon.AddButton.Enabled);
                 Assert.True(host.Ribbon.WorkspaceOpenButton.Enabled);
