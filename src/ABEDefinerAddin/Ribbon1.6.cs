@@ -78,7 +78,7 @@ namespace ABEDefinerAddin
 
             foreach (KeyValuePair<string, string> fieldValue in _addressesValuesForPreview)
             {
-                Excel.Range range = Globals.ThisAddIn.Application.ActiveSheet.Range[fieldValue.Key];
+                Excel.Range range = Globals.ThisAddIn.Application.ActiveWorkbook.Names.Item(fieldValue.Key).RefersToRange;
                 setValue(range, range.Name, fieldValue.Value);
             }
             _addressesValuesForPreview.Clear();

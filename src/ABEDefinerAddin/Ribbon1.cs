@@ -466,7 +466,9 @@ namespace ABEDefinerAddin
                 Logger.WriteLine(LogLevel.WARNING, String.Format("No Excel macro files found in folder \"{0}\"", folderFath));
                 return;
             }
-            
+
+            // Opening a workbook loads its datasheet in place of the active workbook's one.
+            ABEDatasheet activeDatasheet = ABEDatasheetRef.ABEDatasheet;
             foreach (string file in excelMacroFiles)
             {
                 FileAttributes attributes = System.IO.File.GetAttributes(file);
@@ -488,6 +490,7 @@ namespace ABEDefinerAddin
                 // still runs.
                 ImportFileBatch(file);
             }
+            ABEDatasheetRef.ABEDatasheet = activeDatasheet;
 
             // Workbooks were opened and closed during the batch, so the tab buttons are refreshed
             // afterwards.

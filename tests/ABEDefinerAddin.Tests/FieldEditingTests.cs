@@ -69,14 +69,17 @@ namespace ABEDefinerAddin.Tests
                 Assert.Equal(2, host.Sheet.Shapes.Count);
 
                 host.Click("CutFieldButton");
+                var first = host.Sheet;
+                host.Excel.ActiveWorkbook.Worksheets.Add(After: first);
                 host.Select("D2");
                 host.Click("PasteFieldButton");
 
                 Assert.Equal("Field2", NameOf(host.Sheet.Range["D2"]));
-                Assert.Null(NameOf(host.Sheet.Range["C2"]));
+                Assert.Null(NameOf(first.Range["C2"]));
                 Assert.Equal("Radio", (string)host.Sheet.Range["D2"].Value);
                 Assert.Equal(2, host.Datasheet.Fields.Count);
-                Assert.Equal(2, host.Sheet.Shapes.Count);
+                Assert.Equal(1, first.Shapes.Count);
+                Assert.Equal(1, host.Sheet.Shapes.Count);
             }
         }
 
@@ -132,10 +135,12 @@ namespace ABEDefinerAddin.Tests
                 host.Click("AddUnitOfMeasureButton");
                 ((ABEDimension)host.Datasheet.Fields["Field1"]).Units = "Pressure";
 
+                var first = host.Sheet;
                 host.Click("PreviewModeToggleButton");
-                Assert.Equal("kgf/cm2", (string)host.Sheet.Range["C2"].Value);
+                Assert.Equal("kgf/cm2", (string)first.Range["C2"].Value);
+                host.Excel.ActiveWorkbook.Worksheets.Add(After: first);
                 host.Click("PreviewModeToggleButton");
-                Assert.Equal("UOM", (string)host.Sheet.Range["C2"].Value);
+                Assert.Equal("UOM", (string)first.Range["C2"].Value);
             }
         }
 

@@ -119,11 +119,13 @@ namespace ABEDefinerAddin.Tests
                 OlderWorkbook(host.Excel, folder, "one.xlsm");
                 OlderWorkbook(host.Excel, folder, "two.xlsm");
                 host.Excel.Workbooks.Add();
+                ABEDatasheet active = host.Datasheet;
 
                 AddinHost.WhenFolderAsked(folder);
                 host.Click("buttonMigrateDatasheetsInBatch");
 
                 Assert.Equal(1, host.Excel.Workbooks.Count);
+                Assert.Same(active, host.Datasheet);
                 foreach (string name in new[] { "one.xlsm", "two.xlsm" })
                 {
                     Excel.Workbook wb = host.Excel.Workbooks.Open(Path.Combine(folder, name));

@@ -132,7 +132,7 @@ namespace ABEDefinerAddin.FieldPropertyForms
 
         public static void DeleteShapesInRange(Range range)
         {
-            Shapes shapesCol = range.Application.ActiveSheet.Shapes;
+            Shapes shapesCol = range.Worksheet.Shapes;
             foreach (Microsoft.Office.Interop.Excel.Shape shape in shapesCol)
             {
                 // A shape counts as inside the range only by its top-left cell. A shape that
