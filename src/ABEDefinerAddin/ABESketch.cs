@@ -47,6 +47,17 @@ namespace ABEDefinerAddin
             return Route;
         }
 
+        internal override bool ReplaceRoute(string find, string replace, ValidateRoute validateRoute)
+        {
+            bool changed = false;
+            if( DoReplaceRoute(Route, find,replace,validateRoute))
+            {
+                SetRoute(Route.Replace(find, replace));
+                changed = true;
+            }
+            return changed;
+        }
+
         public override ABEField Clone()
         {
             var altered = new ABESketch {Route = Route, CaseName = CaseName, ReadOnly = ReadOnly};

@@ -67,9 +67,6 @@ namespace ABEDefinerAddin
             // Class Views Tab
             if (!string.IsNullOrEmpty(_datasheetProperties.GlobalsClassView))
             {
-                // An empty stored value leaves the designer text ("GlobalsClassView" and so on) in
-                // the box, and OK then saves that text. The object box has no designer text and
-                // stays empty.
                 textBoxGlobalClassView.Text = _datasheetProperties.GlobalsClassView;
             }
             if (!string.IsNullOrEmpty(_datasheetProperties.DocumentClassView))
@@ -145,28 +142,27 @@ namespace ABEDefinerAddin
 
         private void OnClickButtonBrowseForGlobalClassView(object sender, EventArgs e)
         {
-            string classViewName = GetClassView("GlobalsClassView");
+            string classViewName = GetClassView(textBoxGlobalClassView.Text);
             textBoxGlobalClassView.Text = classViewName;
         }
 
 
         private void OnClickButtonBrowseForDocumentClassView(object sender, EventArgs e)
         {
-            string classViewName = GetClassView("DocumentClassView");
+            string classViewName = GetClassView(textBoxDocumentClassView.Text);
             textBoxDocumentClassView.Text = classViewName;
         }
 
 
         private void OnClickButtonBrowseForPageClassView(object sender, EventArgs e)
         {
-            string classViewName = GetClassView("PageClassView");
+            string classViewName = GetClassView(textBoxPageClassView.Text);
             textBoxPageClassView.Text = classViewName;
         }
 
 
         private void OnClickButtonBrowseForObjectClassView(object sender, EventArgs e)
         {
-            // Unlike the other three browse buttons, this one starts from the box's current text.
             string classViewName = GetClassView(textBoxObjectClassView.Text);
             textBoxObjectClassView.Text = classViewName;
         }
@@ -174,7 +170,7 @@ namespace ABEDefinerAddin
 
         /// <summary>
         /// positionTo is the browser's initial selection. Any result other than OK returns it
-        /// unchanged, so for the fixed-name buttons cancelling writes that name into the box.
+        /// unchanged, so cancelling leaves the box's text as it was.
         /// </summary>
         private string GetClassView(string positionTo)
         {
@@ -714,21 +710,18 @@ namespace ABEDefinerAddin
             textBoxGlobalClassView.Name = "textBoxGlobalClassView";
             textBoxGlobalClassView.Size = new Size(168, 20);
             textBoxGlobalClassView.TabIndex = 8;
-            textBoxGlobalClassView.Text = "GlobalsClassView";
             // textBoxDocumentClassView
             textBoxDocumentClassView.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             textBoxDocumentClassView.Location = new Point(83, 149);
             textBoxDocumentClassView.Name = "textBoxDocumentClassView";
             textBoxDocumentClassView.Size = new Size(168, 20);
             textBoxDocumentClassView.TabIndex = 9;
-            textBoxDocumentClassView.Text = "DocumentClassView";
             // textBoxPageClassView
             textBoxPageClassView.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             textBoxPageClassView.Location = new Point(83, 255);
             textBoxPageClassView.Name = "textBoxPageClassView";
             textBoxPageClassView.Size = new Size(168, 20);
             textBoxPageClassView.TabIndex = 10;
-            textBoxPageClassView.Text = "PageClassView";
             // textBoxObjectClassView
             textBoxObjectClassView.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             textBoxObjectClassView.Location = new Point(83, 362);

@@ -32,7 +32,6 @@ namespace ABEDefinerAddin
             this.listBoxCases = new System.Windows.Forms.ListBox();
             this.flowLayoutPanelButtons = new System.Windows.Forms.FlowLayoutPanel();
             this.buttonAdd = new System.Windows.Forms.Button();
-            this.buttonRename = new System.Windows.Forms.Button();
             this.buttonDelete = new System.Windows.Forms.Button();
             this.textBoxCase = new System.Windows.Forms.TextBox();
             this.checkBoxSetSelectedFields = new System.Windows.Forms.CheckBox();
@@ -80,7 +79,6 @@ namespace ABEDefinerAddin
             // flowLayoutPanelButtons
             // 
             this.flowLayoutPanelButtons.Controls.Add(this.buttonAdd);
-            this.flowLayoutPanelButtons.Controls.Add(this.buttonRename);
             this.flowLayoutPanelButtons.Controls.Add(this.buttonDelete);
             this.flowLayoutPanelButtons.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flowLayoutPanelButtons.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
@@ -99,22 +97,12 @@ namespace ABEDefinerAddin
             this.buttonAdd.UseVisualStyleBackColor = true;
             this.buttonAdd.Click += new System.EventHandler(this.OnClickButtonAdd);
             // 
-            // buttonRename
-            // 
-            this.buttonRename.Location = new System.Drawing.Point(3, 32);
-            this.buttonRename.Name = "buttonRename";
-            this.buttonRename.Size = new System.Drawing.Size(75, 23);
-            this.buttonRename.TabIndex = 1;
-            this.buttonRename.Text = "&Rename";
-            this.buttonRename.UseVisualStyleBackColor = true;
-            this.buttonRename.Click += new System.EventHandler(this.OnClickButtonRename);
-            // 
             // buttonDelete
             // 
-            this.buttonDelete.Location = new System.Drawing.Point(3, 61);
+            this.buttonDelete.Location = new System.Drawing.Point(3, 32);
             this.buttonDelete.Name = "buttonDelete";
             this.buttonDelete.Size = new System.Drawing.Size(75, 23);
-            this.buttonDelete.TabIndex = 2;
+            this.buttonDelete.TabIndex = 1;
             this.buttonDelete.Text = "&Delete";
             this.buttonDelete.UseVisualStyleBackColor = true;
             this.buttonDelete.Click += new System.EventHandler(this.OnClickButtonDelete);
@@ -193,7 +181,6 @@ namespace ABEDefinerAddin
         private System.Windows.Forms.ListBox listBoxCases;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanelButtons;
         private System.Windows.Forms.Button buttonAdd;
-        private System.Windows.Forms.Button buttonRename;
         private System.Windows.Forms.Button buttonDelete;
         private System.Windows.Forms.TextBox textBoxCase;
         private System.Windows.Forms.CheckBox checkBoxSetSelectedFields;

@@ -23,15 +23,13 @@ namespace ABEDefinerAddin
         }
 
         /// <summary>
-        /// Add and Rename need a name that no case has; Rename, Delete and setting the fields need a
-        /// selected case.
+        /// Add needs a name that no case has; Delete and setting the fields need a selected case.
         /// </summary>
         private void UpdateButtons()
         {
             bool nameFree = textBoxCase.Text.Length > 0 && listBoxCases.FindStringExact(textBoxCase.Text) == -1;
             bool selected = listBoxCases.SelectedIndex != -1;
             buttonAdd.Enabled = nameFree;
-            buttonRename.Enabled = nameFree && selected;
             buttonDelete.Enabled = checkBoxSetSelectedFields.Enabled = selected;
         }
 
@@ -52,12 +50,6 @@ namespace ABEDefinerAddin
         private void OnClickButtonAdd(object sender, EventArgs e)
         {
             listBoxCases.SelectedIndex = listBoxCases.Items.Add(textBoxCase.Text);
-        }
-
-        private void OnClickButtonRename(object sender, EventArgs e)
-        {
-            listBoxCases.Items[listBoxCases.SelectedIndex] = textBoxCase.Text;
-            UpdateButtons();
         }
 
         private void OnClickButtonDelete(object sender, EventArgs e)

@@ -62,7 +62,8 @@ namespace ABEDefinerAddin
                 IEventAggregator.GetEvent<ReplaceRouteEventForRibonPresenter>().Publish(
                     new ReplaceRouteEventForRibonPresenterData(item.Text, textBoxFind.Text, textBoxReplace.Text, ValidateReplacedRoute));
             }
-            ListFields();
+            // The presenter replaces the routes from this thread's message loop: the list follows after it.
+            BeginInvoke((Action)ListFields);
         }
 
         private bool ValidateReplacedRoute(string route, out string failedPart)

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Office.Tools.Ribbon;
 using Unity;
@@ -22,9 +23,12 @@ namespace ABEDefinerAddin.Tests
     {
         private readonly StringBuilder _log = new StringBuilder();
         private readonly TraceListener _listener;
+        private readonly SynchronizationContext _context = SynchronizationContext.Current;
 
         public AddinHost(bool openWorkspace = true, bool newWorkbook = true)
         {
+            // Excel's thread runs a Windows Forms message loop: what is subscribed for its thread runs from there.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Excel = new Excel.Application();
             AddIn = new ThisAddIn(Excel);
             AddIn.ThisAddIn_Startup(null, EventArgs.Empty);
@@ -116,6 +120,7 @@ namespace ABEDefinerAddin.Tests
         {
             Trace.Listeners.Remove(_listener);
             AddIn.ThisAddIn_Shutdown(null, EventArgs.Empty);
+            SynchronizationContext.SetSynchronizationContext(_context);
         }
     }
 }

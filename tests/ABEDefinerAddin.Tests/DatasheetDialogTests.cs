@@ -45,12 +45,16 @@ namespace ABEDefinerAddin.Tests
 
                 Assert.Equal("Pump datasheet", host.Datasheet.Properties.Title);
                 Assert.Equal("Mechanical", host.Datasheet.Properties.PageClassView);
+                Assert.Equal("", host.Datasheet.Properties.GlobalsClassView);
                 Assert.False(host.Excel.ActiveWorkbook.Saved);
 
                 DatasheetProperties saved = host.Datasheet.Properties;
                 AddinHost.WhenShown<DatasheetPropertiesForm>(form =>
                 {
                     Type(form, "textBoxTitle", "Changed");
+                    AddinHost.WhenShown<ClassViewsBrowserForm>(browser => Press(browser, "buttonCancel"));
+                    Press(form, "buttonPageClassView");
+                    Assert.Equal("Mechanical", AddinHost.Find<TextBox>(form, "textBoxPageClassView").Text);
                     Press(form, "buttonCancel");
                 });
                 host.Click("PropertiesDatasheetButton");
@@ -114,6 +118,7 @@ namespace ABEDefinerAddin.Tests
                 host.Click("AddValueButton");
                 AddinHost.WhenShown<EditCasesForm>(form =>
                 {
+                    Assert.Empty(form.Controls.Find("buttonRename", true));
                     Type(form, "textBoxCase", "Design");
                     Press(form, "buttonAdd");
                     AddinHost.Find<CheckBox>(form, "checkBoxSetSelectedFields").Checked = true;

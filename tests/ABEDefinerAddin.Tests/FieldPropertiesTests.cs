@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using ABEDefinerAddin.Events;
 using ABEDefinerAddin.FieldPropertyForms;
@@ -117,12 +116,22 @@ namespace ABEDefinerAddin.Tests
                 });
                 string radioName = AddField(host, "B5", "AddRadioButton");
                 var radio = (ABERadio)host.Datasheet.Fields[radioName];
+                bool takenNameAccepted = false;
                 Edit<ABERadioPropertyForm>(host, "B5", form =>
                 {
+                    AddinHost.WhenShown<AddEditRadiobuttonGroupForm>(group =>
+                    {
+                        AddinHost.Find<TextBox>(group, "textBoxName").Text = "Service";
+                        AddinHost.Find<TextBox>(group, "textBoxRoute").Text = "Process:Pump.Service";
+                        takenNameAccepted |= AddinHost.Find<Button>(group, "buttonOK").Enabled;
+                        AddinHost.Find<Button>(group, "buttonCancel").PerformClick();
+                    });
+                    AddinHost.Find<Button>(form, "buttonNewGroup").PerformClick();
                     AddinHost.Find<ComboBox>(form, "comboBoxGroups").SelectedIndex = 0;
                     AddinHost.Find<ComboBox>(form, "comboBoxSelectedValue").SelectedIndex = 1;
                 }, () => radio.Group == "Service" && radio.Value == "Oil");
                 Assert.Equal(new[] { radioName }, host.Datasheet.RadioGroups["Service"].Fields);
+                Assert.False(takenNameAccepted);
 
                 string linkedName = AddField(host, "C2", "AddValueButton", "Process:Pump.DesignPressure");
                 var linked = (ABEValue)host.Datasheet.Fields[linkedName];
@@ -241,8 +250,8 @@ namespace ABEDefinerAddin.Tests
         }
 
         /// <summary>
-        /// The replacement reaches the model through the event aggregator on the presenter's own thread, so the
-        /// outcome is waited for.
+        /// The replacement reaches the model through the event aggregator, from the presenter's message loop, as the
+        /// form's list does after it: both run when the messages are pumped.
         /// </summary>
         [Fact]
         public void ReplaceChangesMatchingRoutesOnlyAndRefusesOneThatDoesNotValidate()
@@ -254,38 +263,40 @@ namespace ABEDefinerAddin.Tests
                 string qualifier = AddQualifier(host, "C2", "Field99", "Process:Pump.Service");
                 string vessel = AddField(host, "B4", "AddValueButton", "Mechanical:Vessel.Tag");
                 AddField(host, "B5", "AddValueButton");
+                string sketch = AddField(host, "B6", "AddSketch", "Process:Pump.Material");
 
-                Action<string, string, string> replace = (find, replacement, button) =>
+                Func<string, string, string, string[]> replace = (find, replacement, button) =>
                 {
-                    string[] listed = null;
                     host.Click("ReplaceButton");
                     var form = System.Windows.Forms.Application.OpenForms.OfType<ReplaceRouteForm>().Single();
                     AddinHost.Find<TextBox>(form, "textBoxFind").Text = find;
                     AddinHost.Find<TextBox>(form, "textBoxReplace").Text = replacement;
                     var fields = AddinHost.Find<ListView>(form, "listViewFields");
-                    listed = fields.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                    Assert.Equal(new[] { pumpTag, pumpRunning, qualifier, sketch }, fields.Items.Cast<ListViewItem>().Select(i => i.Text));
                     fields.Items[0].Selected = true;
                     AddinHost.Find<Button>(form, button).PerformClick();
+                    System.Windows.Forms.Application.DoEvents();
+                    string[] listed = fields.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
                     form.Close();
-                    Assert.Equal(new[] { pumpTag, pumpRunning, qualifier }, listed);
+                    return listed;
                 };
 
-                replace("Pump", "Compressor", "buttonReplace");
-                Assert.True(SpinWait.SpinUntil(() => host.Datasheet.Fields[pumpTag].GetRoute() == "Process:Compressor.Tag", 5000), host.Log);
+                Assert.Equal(new[] { pumpRunning, qualifier, sketch }, replace("Pump", "Compressor", "buttonReplace"));
+                Assert.Equal("Process:Compressor.Tag", host.Datasheet.Fields[pumpTag].GetRoute());
                 Assert.Equal("Process:Pump.Running", host.Datasheet.Fields[pumpRunning].GetRoute());
 
                 host.Datasheet.Fields[pumpTag].SetRoute("Process:Pump.Tag");
-                replace("Pump", "Compressor", "buttonReplaceAll");
-                Assert.True(SpinWait.SpinUntil(() => host.Datasheet.Fields[pumpTag].GetRoute() == "Process:Compressor.Tag" &&
-                    host.Datasheet.Fields[pumpRunning].GetRoute() == "Process:Compressor.Running" &&
-                    host.Datasheet.Fields[qualifier].GetRoute() == "Process:Compressor.Service", 5000), host.Log);
+                Assert.Empty(replace("Pump", "Compressor", "buttonReplaceAll"));
+                Assert.Equal("Process:Compressor.Tag", host.Datasheet.Fields[pumpTag].GetRoute());
+                Assert.Equal("Process:Compressor.Running", host.Datasheet.Fields[pumpRunning].GetRoute());
+                Assert.Equal("Process:Compressor.Service", host.Datasheet.Fields[qualifier].GetRoute());
+                Assert.Equal("Process:Compressor.Material", host.Datasheet.Fields[sketch].GetRoute());
                 Assert.Equal("Mechanical:Vessel.Tag", host.Datasheet.Fields[vessel].GetRoute());
 
-                host.Datasheet.Fields[pumpTag].SetRoute("Process:Pump.Tag");
-                host.Datasheet.Fields[pumpRunning].SetRoute("Process:Pump.Running");
-                host.Datasheet.Fields[qualifier].SetRoute("Process:Pump.Service");
+                foreach (string name in new[] { pumpTag, pumpRunning, qualifier, sketch })
+                    host.Datasheet.Fields[name].SetRoute(host.Datasheet.Fields[name].GetRoute().Replace("Compressor", "Pump"));
                 replace("Pump", "Blower", "buttonReplaceAll");
-                Assert.True(SpinWait.SpinUntil(() => host.Log.Contains("not replaced"), 5000), host.Log);
+                Assert.Contains("not replaced", host.Log);
                 Assert.Equal("Process:Pump.Tag", host.Datasheet.Fields[pumpTag].GetRoute());
                 Assert.Equal("Process:Pump.Running", host.Datasheet.Fields[pumpRunning].GetRoute());
                 Assert.Equal("Process:Pump.Service", host.Datasheet.Fields[qualifier].GetRoute());

@@ -261,6 +261,11 @@ namespace ABEDefinerAddin.FieldPropertyForms
                 presenter.EditRadioButtonGroupsPresenter.Views.Add(view);
             }
 
+            foreach (KeyValuePair<String, RadioGroup> radioGroup in this.Presenter.RadioGroups)
+            {
+                presenter.EditRadioButtonGroupsPresenter.RadioGroups.Add(radioGroup.Key, radioGroup.Value);
+            }
+
             presenter.EditRadioButtonGroupsPresenter.RadioGroupsNumber = this.Presenter.RadioGroupsNumber;
 
             using (AddEditRadiobuttonGroupForm dlg = new AddEditRadiobuttonGroupForm())
