@@ -23,7 +23,7 @@ namespace AZCDataModelSvcs
         }
 
         public string Workspace => Path.GetFileName(Folder);
-        public string Folder { get; }
+        private string Folder { get; }
         public IAZCCache Cache { get; }
         public string TemplatesFolder => Path.Combine(Folder, "Templates");
 
@@ -79,7 +79,7 @@ namespace AZCDataModelSvcs
         internal AZCClass(XElement e)
         {
             Name = (string)e.Attribute("Name");
-            Attributes = e.Elements("Attribute").Select(a => new AZCAttribute(Name, a)).ToList();
+            Attributes = e.Elements("Attribute").Select(a => new AZCAttribute(a)).ToList();
         }
 
         public string Name { get; }
@@ -88,18 +88,13 @@ namespace AZCDataModelSvcs
 
     public interface IAZCAttribute
     {
-        string Name { get; }
-        string ClassName { get; }
         string DataType { get; }
-        string QuantityType { get; }
-        string ENUMName { get; }
     }
 
     public class AZCAttribute : IAZCAttribute
     {
-        internal AZCAttribute(string className, XElement e)
+        internal AZCAttribute(XElement e)
         {
-            ClassName = className;
             Name = (string)e.Attribute("Name");
             DataType = (string)e.Attribute("DataType");
             QuantityType = (string)e.Attribute("QuantityType");
@@ -107,7 +102,6 @@ namespace AZCDataModelSvcs
         }
 
         public string Name { get; }
-        public string ClassName { get; }
         public string DataType { get; }
         public string QuantityType { get; }
         public string ENUMName { get; }
@@ -152,7 +146,6 @@ namespace AZCDataModelSvcs
     public interface IAZCValidator
     {
         AZCAttribute AttributeByRoute(string route);
-        bool ValidateRoute(string route, out string message);
     }
 
     /// <summary>Resolves routes "View:Class.Attribute", with an optional "(*)" or "(n)" after the class.</summary>

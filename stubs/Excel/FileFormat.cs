@@ -33,7 +33,7 @@ namespace Microsoft.Office.Interop.Excel
                 book.Names.List.Select(n => new XElement("name", new XAttribute("name", n.Name), new XAttribute("refersTo", (string)n.RefersTo))),
                 book.DocProperties.List.Select(p => PutValue(new XElement("documentProperty", new XAttribute("name", p.Name), new XAttribute("type", p.Type)), "value", p.Value)),
                 book.Parts.List.Select(p => new XElement("customXmlPart", new XAttribute("id", p.Id), new XAttribute("xml", p.XML ?? ""))),
-                book.Modules.Select(m => new XElement("module", new XAttribute("name", m.Name), new XAttribute("type", m.Type), new XAttribute("code", m.CodeModule.Code))));
+                book.Modules.Select(m => new XElement("module", new XAttribute("name", m.Name), new XAttribute("code", m.CodeModule.Code))));
             using (var w = XmlWriter.Create(path, new XmlWriterSettings { Indent = true, NewLineHandling = NewLineHandling.Entitize }))
                 x.Save(w);
         }
@@ -68,7 +68,7 @@ namespace Microsoft.Office.Interop.Excel
             foreach (var p in x.Elements("customXmlPart")) book.Parts.Put((string)p.Attribute("id"), (string)p.Attribute("xml"));
             foreach (var m in x.Elements("module"))
             {
-                var module = new VBComponent((string)m.Attribute("name"), (vbext_ComponentType)Enum.Parse(typeof(vbext_ComponentType), (string)m.Attribute("type")));
+                var module = new VBComponent((string)m.Attribute("name"));
                 module.CodeModule.Code = (string)m.Attribute("code");
                 book.Modules.Add(module);
             }

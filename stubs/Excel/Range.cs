@@ -120,7 +120,7 @@ namespace Microsoft.Office.Interop.Excel
                 if (cell.R1 != R1 || cell.C1 != C1) Sheet.Cell(cell.R1, cell.C1).Value = null;
         }
 
-        public void UnMerge() => Sheet.Merges.RemoveAll(m => Overlaps(m));
+        void UnMerge() => Sheet.Merges.RemoveAll(m => Overlaps(m));
 
         public Font Font => new Font(this);
         public Interior Interior => new Interior(this);

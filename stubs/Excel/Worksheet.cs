@@ -85,7 +85,6 @@ namespace Microsoft.Office.Interop.Excel
         readonly List<Comment> list;
         internal Comments(List<Comment> list) { this.list = list; }
         public int Count => list.Count;
-        public Comment Item(int Index) => list[Index - 1];
         public IEnumerator GetEnumerator() => list.GetEnumerator();
     }
 
@@ -95,12 +94,8 @@ namespace Microsoft.Office.Interop.Excel
         internal Comment(Range cell) { this.cell = cell; }
         public dynamic Parent => cell;
 
-        // Gives the text; with Text given, replaces it first.
-        public string Text(object Text = null, object Start = null, object Overwrite = null)
-        {
-            if (Text is string t) cell.Sheet.Cell(cell.R1, cell.C1).Comment = t;
-            return cell.Sheet.Peek(cell.R1, cell.C1).Comment;
-        }
+        // Gives the text; the arguments that would replace it are not taken.
+        public string Text(object Text = null, object Start = null, object Overwrite = null) => cell.Sheet.Peek(cell.R1, cell.C1).Comment;
 
         public void Delete() => cell.Sheet.Cell(cell.R1, cell.C1).Comment = null;
     }

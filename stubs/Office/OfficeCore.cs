@@ -21,7 +21,6 @@ namespace Microsoft.Office.Core
 
     public interface CustomXMLParts : _CustomXMLParts
     {
-        int Count { get; }
     }
 
     public interface CustomXMLPart
@@ -34,7 +33,6 @@ namespace Microsoft.Office.Core
     internal sealed class XmlParts : CustomXMLParts
     {
         internal readonly List<XmlPart> List = new List<XmlPart>();
-        public int Count => List.Count;
         public CustomXMLPart Add(string XML = "", object SchemaCollection = null) => Put("{" + Guid.NewGuid().ToString().ToUpperInvariant() + "}", XML);
         internal XmlPart Put(string id, string xml)
         {

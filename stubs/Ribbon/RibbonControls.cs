@@ -12,8 +12,6 @@ namespace Microsoft.Office.Tools.Ribbon
 
     public class RibbonControlEventArgs : EventArgs
     {
-        public RibbonControlEventArgs(RibbonControl control) { Control = control; }
-        public RibbonControl Control { get; }
     }
 
     public enum RibbonControlIdType { Custom, Office }
@@ -29,8 +27,6 @@ namespace Microsoft.Office.Tools.Ribbon
     {
         public string Name { get; set; }
         public string Label { get; set; }
-        public bool Visible { get; set; } = true;
-        public object Tag { get; set; }
 
         /// <summary>The tab, group or split button that holds this one (null for a tab).</summary>
         internal RibbonComponent Parent { get; set; }
@@ -53,26 +49,6 @@ namespace Microsoft.Office.Tools.Ribbon
             if (item == null) throw new ArgumentNullException(nameof(item));
             item.Parent = _owner;
             base.InsertItem(index, item);
-        }
-
-        protected override void SetItem(int index, T item)
-        {
-            if (item == null) throw new ArgumentNullException(nameof(item));
-            this[index].Parent = null;
-            item.Parent = _owner;
-            base.SetItem(index, item);
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            this[index].Parent = null;
-            base.RemoveItem(index);
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (T item in this) item.Parent = null;
-            base.ClearItems();
         }
     }
 
@@ -110,19 +86,15 @@ namespace Microsoft.Office.Tools.Ribbon
 
         public event RibbonControlEventHandler Click;
 
-        /// <summary>Clicks the control as a user would. A user cannot reach a control that is disabled or hidden,
-        /// or that sits in a disabled or hidden split button, group or tab: that throws InvalidOperationException.</summary>
+        /// <summary>Clicks the control as a user would. A user cannot reach a control that is disabled, or that sits
+        /// in a disabled split button: that throws InvalidOperationException.</summary>
         public void PerformClick()
         {
             for (RibbonComponent c = this; c != null; c = c.Parent)
-            {
-                if (!c.Visible)
-                    throw new InvalidOperationException($"Ribbon control '{Name}' cannot be clicked: '{c.Name}' is hidden.");
                 if (c is RibbonControl rc && !rc.Enabled)
                     throw new InvalidOperationException($"Ribbon control '{Name}' cannot be clicked: '{c.Name}' is disabled.");
-            }
             Pressed();
-            Click?.Invoke(this, new RibbonControlEventArgs(this));
+            Click?.Invoke(this, new RibbonControlEventArgs());
         }
 
         /// <summary>What a click does to the control itself before Click is raised.</summary>

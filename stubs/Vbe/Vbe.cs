@@ -9,7 +9,7 @@ using Microsoft.Office.Interop.Excel;
 
 namespace Microsoft.Vbe.Interop
 {
-    public enum vbext_ComponentType { vbext_ct_StdModule = 1, vbext_ct_ClassModule = 2, vbext_ct_MSForm = 3, vbext_ct_Document = 100 }
+    public enum vbext_ComponentType { vbext_ct_StdModule = 1 }
 
     public class VBProject
     {
@@ -30,13 +30,12 @@ namespace Microsoft.Vbe.Interop
                 : All.ElementAtOrDefault(Convert.ToInt32(Index) - 1))
             ?? throw new COMException("Subscript out of range: " + Index, unchecked((int)0x8002000B));
 
-        // A new module is named "Module1", "Class1", "UserForm1" ... by the first number free.
+        // A new standard module is named "Module1", "Module2" ... by the first number free.
         public VBComponent Add(vbext_ComponentType ComponentType)
         {
-            var stem = ComponentType == vbext_ComponentType.vbext_ct_ClassModule ? "Class" : ComponentType == vbext_ComponentType.vbext_ct_MSForm ? "UserForm" : "Module";
             var n = 1;
-            while (All.Any(c => Same(c.Name, stem + n))) n++;
-            var module = new VBComponent(stem + n, ComponentType);
+            while (All.Any(c => Same(c.Name, "Module" + n))) n++;
+            var module = new VBComponent("Module" + n);
             book.Modules.Add(module);
             return module;
         }
@@ -49,10 +48,9 @@ namespace Microsoft.Vbe.Interop
     {
         readonly Worksheet sheet;
         readonly string name;
-        internal VBComponent(Worksheet sheet) { this.sheet = sheet; Type = vbext_ComponentType.vbext_ct_Document; }
-        internal VBComponent(string name, vbext_ComponentType type) { this.name = name; Type = type; }
+        internal VBComponent(Worksheet sheet) { this.sheet = sheet; }
+        internal VBComponent(string name) { this.name = name; }
         public string Name => sheet?.CodeName ?? name;
-        public vbext_ComponentType Type { get; }
         public CodeModule CodeModule { get; } = new CodeModule();
     }
 
