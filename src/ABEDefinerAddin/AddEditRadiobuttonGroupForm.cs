@@ -94,7 +94,9 @@ namespace ABEDefinerAddin
         private void OnClickButtonOK(object sender, EventArgs e)
         {
             EditRadioButtonGroupsPresenter groups = AddRadiobuttonGroupPresenter.EditRadioButtonGroupsPresenter;
-            string caseName = (string)comboBoxCase.SelectedItem;
+            string selectedCase = (string)comboBoxCase.SelectedItem;
+            // New or edited, a group with no case selected takes "Default", as RadioGroup's constructor gives.
+            string caseName = string.IsNullOrEmpty(selectedCase) ? "Default" : selectedCase;
             RadioGroup radioGroup = AddRadiobuttonGroupPresenter.RadioGroup;
             if (radioGroup == null)
             {
@@ -106,7 +108,7 @@ namespace ABEDefinerAddin
             {
                 radioGroup.Name = textBoxName.Text;
                 radioGroup.Route = textBoxRoute.Text;
-                radioGroup.CaseName = string.IsNullOrEmpty(caseName) ? "Default" : caseName;
+                radioGroup.CaseName = caseName;
                 radioGroup.ReadOnly = checkBoxReadOnly.Checked;
             }
             DialogResult = DialogResult.OK;

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using ABEDefinerAddin.Composite.Events;
 using ABEDefinerAddin.Events;
 using AZCDataModelSvcs;
 using Microsoft.Office.Tools.Ribbon;
@@ -108,10 +105,6 @@ namespace ABEDefinerAddin
 
         private void OnClickWorkspaceClose(object sender, RibbonControlEventArgs e)
         {
-            if (AZWorkspace == null)
-            {
-                return;
-            }
             Logger.WriteLine(LogLevel.INFO, $"Workspace \"{AZWorkspace.Workspace}\" closed");
             AZWorkspace = null;
             AZCCache = null;

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows.Forms;
-using Unity;
 using Xunit;
 
 namespace ABEDefinerAddin.Tests

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using Xunit;
 using Excel = Microsoft.Office.Interop.Excel;
