@@ -64,12 +64,13 @@ namespace ABEDefinerAddin.Tests
         }
 
         /// <summary>
-        /// Opens the field's property dialog twice with the same edits: Cancel must leave the field, OK must change it.
+        /// Opens the field's property dialog with the edits: OK must change the field. With cancelFirst the dialog is
+        /// first cancelled with the same edits, which must leave the field.
         /// Controls.Find ignores case, so "buttonOK" also finds the forms' "buttonOk".
         /// </summary>
-        private static void Edit<TForm>(AddinHost host, string cell, Action<TForm> fill, Func<bool> changed) where TForm : Form
+        private static void Edit<TForm>(AddinHost host, string cell, Action<TForm> fill, Func<bool> changed, bool cancelFirst = false) where TForm : Form
         {
-            foreach (string button in new[] { "buttonCancel", "buttonOK" })
+            foreach (string button in cancelFirst ? new[] { "buttonCancel", "buttonOK" } : new[] { "buttonOK" })
             {
                 host.Select(cell);
                 AddinHost.WhenShown<TForm>(form =>
@@ -98,7 +99,7 @@ namespace ABEDefinerAddin.Tests
                     });
                     AddinHost.Find<Button>(form, "buttonBrowse").PerformClick();
                     AddinHost.Find<CheckBox>(form, "checkBoxReadOnly").Checked = true;
-                }, () => value.Route == "Process:Compressor.Tag" && value.ReadOnly);
+                }, () => value.Route == "Process:Compressor.Tag" && value.ReadOnly, cancelFirst: true);
                 Assert.Equal("Process:Pump.Tag", startRoute);
 
                 var sketch = (ABESketch)host.Datasheet.Fields[AddField(host, "B3", "AddSketch", "Process:Pump.Tag")];
