@@ -253,13 +253,18 @@ namespace ABEDefinerAddin.Tests
                 Add(host, "B2:D2", "AddValueButton", "Process:Pump.Tag");
                 host.Sheet.Range["F2:G2"].Merge();
                 host.Sheet.Range["F2"].Value = "Note";
+                // A thick red border within the area's bottom edge is a line of its own.
+                host.Sheet.Range["C3"].Borders[Excel.XlBordersIndex.xlEdgeTop].LineStyle = 1;
+                host.Sheet.Range["C3"].Borders[Excel.XlBordersIndex.xlEdgeTop].Weight = Excel.XlBorderWeight.xlThick;
+                host.Sheet.Range["C3"].Borders[Excel.XlBordersIndex.xlEdgeTop].Color = 255;
 
                 AZCPage page = Validate(host).Pages.Single();
 
                 AZCFieldLine line = ((AZCStringField)page.Fields.Single()).Lines.Single();
                 Assert.Equal((int)((3 * 48 - 4) * 3.52777), line.Width);
                 Assert.Equal("Note", page.TextFields.Single().Text);
-                Assert.Equal(4, page.Lines.Count);
+                Assert.Equal(5, page.Lines.Count);
+                Assert.Equal(new[] { (int)(96 * 3.52777), (int)(30 * 3.52777), (int)(144 * 3.52777) }, page.Lines.Where(l => l.Color == 255).Select(l => new[] { l.X1, l.Y1, l.X2 }).Single());
             }
         }
 

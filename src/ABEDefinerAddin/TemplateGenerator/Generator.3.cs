@@ -64,8 +64,8 @@ namespace ABEDefinerAddin.TemplateGenerator {
             p.Y = 2570;
             break;
           case XlPaperSize.xlPaperFolio:
-            p.X = 2100;
-            p.Y = 2970;
+            p.X = 2159;
+            p.Y = 3302;
             break;
           case XlPaperSize.xlPaperQuarto:
             p.X = 2150;
@@ -332,8 +332,10 @@ namespace ABEDefinerAddin.TemplateGenerator {
             break;
           }
           case Microsoft.Office.Core.MsoShapeType.msoGroup: {
-            // Only ovals, rectangles and lines inside a group are extracted. autoShapes keeps only
-            // the last group's items until it is released at the end.
+            // Only ovals, rectangles and lines inside a group are extracted. The previous group's
+            // items are released here, and the last group's at the end.
+            if (autoShapes != null)
+              Marshal.FinalReleaseComObject(autoShapes);
             autoShapes = sh.GroupItems;
             for (var indx = 1; indx <= autoShapes.Count; indx++) {
               var shj = autoShapes.Item(indx);

@@ -88,12 +88,13 @@ namespace ABEDefinerAddin.TemplateGenerator
 
         /// <summary>
         /// Compares coordinates axis by axis, so both lines are expected to run from the lower to
-        /// the higher X and Y.
+        /// the higher X and Y. The lines must match in weight and colour.
         /// </summary>
         internal bool ContainsLine(Line newLine)
         {
             if (this.start.X <= newLine.start.X && this.end.X >= newLine.end.X
-                && this.start.Y <= newLine.start.Y && this.end.Y >= newLine.end.Y)
+                && this.start.Y <= newLine.start.Y && this.end.Y >= newLine.end.Y
+                && borderWeight == newLine.borderWeight && color == newLine.color)
             {
                 return this.IsParallelTo(newLine);
             };
@@ -105,8 +106,8 @@ namespace ABEDefinerAddin.TemplateGenerator
     internal class LinesCollection : List<Line>
     {
         /// <summary>
-        /// The new line goes into the first stored line that covers it, is covered by it or joins
-        /// it. Otherwise it is appended. Stored lines are never merged with each other afterwards.
+        /// The new line goes into the first stored line of its weight and colour that covers it, is
+        /// covered by it or joins it. Otherwise it is appended. Stored lines are never merged with each other afterwards.
         /// </summary>
         public new void Add(Line newLine)
         {

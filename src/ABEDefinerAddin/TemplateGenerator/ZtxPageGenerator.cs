@@ -149,7 +149,8 @@ namespace ABEDefinerAddin.TemplateGenerator {
 						}
                         DatasheetOptions options = ABEDatasheetRef.ABEDatasheet.Properties.ViewDatasheetOptions;
 						field.ProcessForZtx(name1, range, options, counters);
-					} catch {
+					} catch (Exception ex) {
+						Logger.WriteLine(LogLevel.ERROR, string.Format("Field \"{0}\" is not processed in the template workbook: {1}", name1, ex.Message));
 						continue;
 					} finally {
 						Marshal.FinalReleaseComObject(range);
