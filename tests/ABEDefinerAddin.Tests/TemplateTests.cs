@@ -276,13 +276,28 @@ namespace ABEDefinerAddin.Tests
                 host.Sheet.Range["D4"].Value = "First\nSecond";
                 host.Sheet.Range["D4"].Orientation = -4171;
                 host.Sheet.Range["D4"].HorizontalAlignment = -4108;
+                // Centred across selection, followed by a number that is centred across selection too.
+                host.Sheet.Range["B6"].Value = "Total";
+                host.Sheet.Range["C6"].Value = 5.0;
+                host.Sheet.Range["B6:C6"].HorizontalAlignment = 7;
+                // At 45 degrees the text's box is as wide as it is high. In column F (48 points, 1.5 of padding a side)
+                // right-aligned text starts the box's width closer to left-aligned text than the column's inner width;
+                // top-aligned in row 8 (105 points down), its bottom lies the box's height and 0.75 below the row's top.
+                host.Sheet.Range["F8"].Value = host.Sheet.Range["F10"].Value = "Rotated";
+                host.Sheet.Range["F8"].Orientation = host.Sheet.Range["F10"].Orientation = 45;
+                host.Sheet.Range["F8"].VerticalAlignment = -4160;
+                host.Sheet.Range["F8"].HorizontalAlignment = -4131;
+                host.Sheet.Range["F10"].HorizontalAlignment = -4152;
 
                 AZCPage page = Validate(host).Pages.Single();
 
                 Assert.InRange(page.TextFields[0].Y, (int)(22.5 * 3.52777), (int)(30 * 3.52777));
-                Assert.Equal(new[] { "First", "Second" }, page.TextFields.Skip(1).Select(t => t.Text));
-                Assert.All(page.TextFields.Skip(1), t => Assert.Equal(900, t.Orientation));
+                Assert.Equal(new[] { "First", "Second", "Total", "5" }, page.TextFields.Skip(1).Take(4).Select(t => t.Text));
+                Assert.All(page.TextFields.Skip(1).Take(2), t => Assert.Equal(900, t.Orientation));
                 Assert.True(page.TextFields[1].X < page.TextFields[2].X);
+                AZCTextField left = page.TextFields[5], right = page.TextFields[6];
+                double boxWidth = 48 - 3 - (right.X - left.X) / 3.52777, boxHeight = left.Y / 3.52777 - 105 - 0.75;
+                Assert.InRange(boxWidth - boxHeight, -1, 1);
             }
         }
 

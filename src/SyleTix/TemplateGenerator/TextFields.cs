@@ -87,6 +87,9 @@ namespace ABEDefinerAddin.TemplateGenerator
                         textField.SIZE = iSubFontSize * WORKBENCH_FONT_SIZE_COMPENSATION;
                         TotalWidth += textField.SuperSubScriptTextWidth;
                     }
+                    g.Dispose();
+                    bitmap.Dispose();
+                    stringFormat.Dispose();
                 }
             }
         }
@@ -366,7 +369,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                     double dSelectionWidth = range.Width;
                     Range rngNext = range.Next;
                     //Widen the selection by the following empty cells that are centered across the selection
-                    while  ((XlHAlign)rngNext.HorizontalAlignment == XlHAlign.xlHAlignCenterAcrossSelection && string.IsNullOrEmpty((string)rngNext.Value))
+                    while  ((XlHAlign)rngNext.HorizontalAlignment == XlHAlign.xlHAlignCenterAcrossSelection && string.IsNullOrEmpty((string)rngNext.Text))
                     {
                         dSelectionWidth += rngNext.Width;
 
@@ -590,10 +593,10 @@ namespace ABEDefinerAddin.TemplateGenerator
         private void RotateText(int orientation, ref double x, ref double y)
         {
             var dblRads = (orientation * Math.PI) / 180;
-            var rotatedX = x * Math.Cos(dblRads) - y * Math.Sin(dblRads);
-            var rotatedY = x * Math.Sin(dblRads) + y * Math.Cos(dblRads);
-            // Taking the absolute value keeps the extents positive for any angle. Example: a width
-            // of 40 and a height of 10 at 90 degrees become 10 and 40.
+            var rotatedX = Math.Abs(x * Math.Cos(dblRads)) + Math.Abs(y * Math.Sin(dblRads));
+            var rotatedY = Math.Abs(x * Math.Sin(dblRads)) + Math.Abs(y * Math.Cos(dblRads));
+            // The extents are those of the rotated text's bounding box, positive for any angle.
+            // Example: a width of 40 and a height of 10 at 90 degrees become 10 and 40.
             x = Math.Abs(rotatedX);
             y = Math.Abs(rotatedY);
         }

@@ -194,15 +194,20 @@ namespace ABEDefinerAddin.TemplateGenerator
                 // Restore environment
                 try
                 {
-                    // If the failure happened before excelApplication was set, this line throws
-                    // and the surrounding catch skips the rest of the cleanup, including deleting
-                    // the temp file.
+                    // If the failure happened before excelApplication was set, this line throws;
+                    // a setting that cannot be restored does not stop the cleanup below, which
+                    // closes the copy and deletes the temp file.
                     excelApplication.ScreenUpdating = screenUpdating;
                     excelApplication.DisplayAlerts = displayAlerts;
                     excelApplication.EnableEvents = bEnableEvents;
                     excelApplication.DisplayStatusBar = displayStatusBar;
                     excelApplication.PrintCommunication = printCommunication;
-
+                }
+                catch
+                {
+                }
+                try
+                {
                     if (ztxWorkbook != null)
                     {
                         // Closed without saving, since SaveAs has already written whatever output
