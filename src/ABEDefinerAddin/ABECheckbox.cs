@@ -257,6 +257,7 @@ namespace ABEDefinerAddin
                 }
                 else
                 {
+                    Marshal.ReleaseComObject(currentShape);
                     currentShape = null;
                     Marshal.FinalReleaseComObject(shapeTopLeftCell);
                 }

@@ -151,8 +151,6 @@ namespace ABEDefinerAddin
                 Microsoft.Office.Interop.Excel.Range shapeTopLeftCell = currentShape.TopLeftCell;
                 Microsoft.Office.Interop.Excel.Range intersectRange = range.Application.Intersect(shapeTopLeftCell, range);
 
-                // Unlike the check box, a shape whose top-left cell is outside the range is not
-                // released here.
                 if (intersectRange != null && !shapeName.Equals(currentShape.Name))
                 {
                     macro += " Or s.Name=\"" + currentShape.Name + "\"";
@@ -170,6 +168,12 @@ namespace ABEDefinerAddin
                     Marshal.ReleaseComObject(intersectRange);
                     intersectRange = null;
                 }
+                else
+                {
+                    if (intersectRange != null) Marshal.ReleaseComObject(intersectRange);
+                    Marshal.ReleaseComObject(currentShape);
+                }
+                Marshal.ReleaseComObject(shapeTopLeftCell);
             }
 
             Marshal.ReleaseComObject(shapes);

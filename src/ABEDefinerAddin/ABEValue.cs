@@ -252,10 +252,10 @@ namespace ABEDefinerAddin
             {
                 args[1] = (int)Math.Round((attr.Y - attr.Height) + lineHeight*i);
 
-                // Integer, Real and Date fields take a single SetLine; other types collect one
-                // AddLine per line. This substring test also matches fragments like "Real" inside
-                // "IntegerRealDate".
-                if ("IntegerRealDate".IndexOf(attr.ValueFieldType) != -1)
+                // Integer, Real and Date fields take a single SetLine; other types, and a field with
+                // no type, collect one AddLine per line. This substring test also matches fragments
+                // like "Real" inside "IntegerRealDate".
+                if (attr.ValueFieldType != null && "IntegerRealDate".IndexOf(attr.ValueFieldType) != -1)
                     strType.InvokeMember("SetLine", BindingFlags.InvokeMethod, null, azcField, args);
                 else
                     strType.InvokeMember("AddLine", BindingFlags.InvokeMethod, null, azcField, args);
@@ -296,8 +296,8 @@ namespace ABEDefinerAddin
                     bottom.LineStyle = XlLineStyle.xlDash;
                     bottom.Weight = XlBorderWeight.xlThin;
                     bottom.Color = ColorTranslator.ToOle(options.Colors.FieldUnderline);
-                    Marshal.FinalReleaseComObject(bottom);
                 }
+                Marshal.FinalReleaseComObject(bottom);
 
                 if (options.ShowModifiedFieldFlag)
                 {

@@ -46,7 +46,7 @@ namespace ABEDefinerAddin
                 // skipped, so the value is added below instead of updated.
                 customProp = customProps[(object)key];
 
-                for (int i = 1; i < customProps.Count; i++)
+                for (int i = 1; i <= customProps.Count; i++)
                 {
                     tmpProp = customProps[i];
                     if (tmpProp.Name == customProp.Name && customProp != null)
@@ -62,6 +62,7 @@ namespace ABEDefinerAddin
                         Marshal.ReleaseComObject(tmpProp);
                         break;
                     }
+                    Marshal.ReleaseComObject(tmpProp);
                 }
             }
             catch (COMException)

@@ -187,8 +187,11 @@ namespace ABEDefinerAddin
                 {
                     var topLeftOfRange = string.Format("{0}!{1}", parts[0], parts[1].Substring(1));
                     var worksheet = GetWorksheetFromCodeName(parts[0]);
-                    worksheet.Activate();
-                    (worksheet.Range[parts[1].Substring(1)]).Select();
+                    if (worksheet != null)
+                    {
+                        worksheet.Activate();
+                        (worksheet.Range[parts[1].Substring(1)]).Select();
+                    }
                 }
             }
             // Only one repeat-area form exists at a time, and the previous one is disposed first.

@@ -174,8 +174,13 @@ namespace ABEDefinerAddin
 
                 for (int i = 1; i < valueFieldNames.Count(); ++i)
                 { 
-                    string Quantity = azcValidator.AttributeByRoute(
-                        ((ABEValue)fieldsRef[valueFieldNames[i]]).Route).QuantityType;
+                    string otherRoute = ((ABEValue)fieldsRef[valueFieldNames[i]]).Route;
+                    if (String.IsNullOrEmpty(otherRoute))
+                    {
+                        Logger.WriteLine(LogLevel.ERROR, String.Format("Route is undefined for \"{0}\"", valueFieldNames[i]));
+                        return;
+                    }
+                    string Quantity = azcValidator.AttributeByRoute(otherRoute).QuantityType;
 
                     if (String.Compare(Quantity, quantity) != 0)
                     {
@@ -361,7 +366,8 @@ namespace ABEDefinerAddin
                                     //
                                     if (mergedCell.Row == cell.Row && mergedCell.Column == cell.Column)
                                     {
-                                        string fieldName = cell.Name.Name;
+                                        string fieldName;
+                                        try { fieldName = cell.Name.Name; } catch (System.Runtime.InteropServices.COMException) { continue; }
                                         this.ABEDatasheetRef.ABEDatasheet.GetField(fieldName).CaseName = selectedCase;
                                     }
                                 }
@@ -370,7 +376,8 @@ namespace ABEDefinerAddin
                                 //
                                 else
                                 {
-                                    string fieldName = cell.Name.Name;
+                                    string fieldName;
+                                    try { fieldName = cell.Name.Name; } catch (System.Runtime.InteropServices.COMException) { continue; }
                                     this.ABEDatasheetRef.ABEDatasheet.GetField(fieldName).CaseName = selectedCase;
                                 }
                             }
@@ -389,8 +396,8 @@ namespace ABEDefinerAddin
             ForSelectedUsedRange(delegate (Range range, Name rangeName)
             {
                 // Unlike linking, any named range is accepted here without the "Field" prefix
-                // check. Every name in the selection must therefore be a key in Fields.
-                if (rangeName == null)
+                // check; a name that is not a key in Fields is skipped.
+                if (rangeName == null || !this.ABEDatasheetRef.ABEDatasheet.Fields.ContainsKey(rangeName.Name))
                 {
                     return true;
                 }
@@ -548,6 +555,7 @@ namespace ABEDefinerAddin
                 {
                     workbook.Close(false);
                 }
+                Globals.ThisAddIn.Application.DisplayAlerts = true;
             }
         }
     }

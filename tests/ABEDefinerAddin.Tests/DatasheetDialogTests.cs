@@ -115,6 +115,10 @@ namespace ABEDefinerAddin.Tests
             {
                 host.Select("B2");
                 host.Click("AddValueButton");
+                host.Select("B4");
+                host.Click("AddValueButton");
+                // B3 is no field.
+                host.Select("B2:B4");
                 AddinHost.WhenShown<EditCasesForm>(form =>
                 {
                     Assert.Empty(form.Controls.Find("buttonRename", true));
@@ -127,6 +131,7 @@ namespace ABEDefinerAddin.Tests
 
                 Assert.Contains("Design", host.Datasheet.Cases);
                 Assert.Equal("Design", host.Datasheet.Fields["Field1"].CaseName);
+                Assert.Equal("Design", host.Datasheet.Fields["Field2"].CaseName);
             }
         }
 
@@ -144,6 +149,13 @@ namespace ABEDefinerAddin.Tests
 
                 Assert.Equal(SheetKey(host) + "=H$B$3:$D$5", host.Datasheet.RepeatArea);
                 Assert.False(form.Visible);
+
+                // An area whose sheet is no longer there opens the dialog all the same.
+                host.Datasheet.RepeatArea = "Data=H$B$3:$D$5";
+                host.Click("SetRepeatAreaButton");
+                form = System.Windows.Forms.Application.OpenForms.OfType<EditRepeatAreaForm>().Single();
+                Assert.True(form.Visible);
+                Press(form, "buttonCancel");
             }
         }
 

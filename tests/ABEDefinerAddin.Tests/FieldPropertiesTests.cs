@@ -106,8 +106,12 @@ namespace ABEDefinerAddin.Tests
                     () => sketch.Route == "Process:Pump.Material");
 
                 var checkBox = (ABECheckBox)host.Datasheet.Fields[AddField(host, "B4", "AddCheckboxButton", "Process:Pump.Running")];
-                Edit<ABECheckBoxPropertyForm>(host, "B4", form => AddinHost.Find<RadioButton>(form, "radioButtonCircle").PerformClick(),
-                    () => checkBox.Style == ABECheckRadioBase.CheckBoxStyle.Circle);
+                Edit<ABECheckBoxPropertyForm>(host, "B4", form =>
+                {
+                    AddinHost.WhenShown<SelectAttributeForm>(browser => ChooseAttribute(browser, "Process", "Compressor", "Running"));
+                    AddinHost.Find<Button>(form, "buttonBrowse").PerformClick();
+                    AddinHost.Find<RadioButton>(form, "radioButtonCircle").PerformClick();
+                }, () => checkBox.Style == ABECheckRadioBase.CheckBoxStyle.Circle && checkBox.Route == "Process:Compressor.Running");
                 Assert.Contains(host.Sheet.Shapes.Cast<Microsoft.Office.Interop.Excel.Shape>(), s => s.Name == "Field3" + checkBox.GetStyleSuffix());
 
                 Publish<RadioGroupsChangedEvent, RadioGroupsChangedPayload>(host, new RadioGroupsChangedPayload
@@ -166,6 +170,27 @@ namespace ABEDefinerAddin.Tests
                 host.Select("B2:B3");
                 host.Click("FieldButton");
                 Assert.Contains("Select exactly one field", host.Log);
+            }
+        }
+
+        [Fact]
+        public void AFieldOfAnOlderWorkbookWhoseCaseIsNotListedIsSavedOnOkWithItsCase()
+        {
+            using (var host = new AddinHost(newWorkbook: false))
+            {
+                host.Excel.Workbooks.Open(StartTests.OlderWorkbook(host.Excel, host.Workspace, "older.xlsm"));
+                var value = (ABEValue)host.Datasheet.Fields["Field1"];
+                var sketch = (ABESketch)host.Datasheet.Fields["Field3"];
+                var checkBox = (ABECheckBox)host.Datasheet.Fields["Field4"];
+                Assert.Null(value.CaseName);
+                Assert.DoesNotContain("Winter", host.Datasheet.Cases);
+
+                Edit<ABEValuePropertyForm>(host, "B2", form => AddinHost.Find<CheckBox>(form, "checkBoxReadOnly").Checked = false, () => !value.ReadOnly);
+                Edit<ABESketchPropertyForm>(host, "B3", form => AddinHost.Find<CheckBox>(form, "checkBoxReadOnly").Checked = true, () => sketch.ReadOnly);
+                Edit<ABECheckBoxPropertyForm>(host, "B4", form => AddinHost.Find<CheckBox>(form, "checkBoxReadOnly").Checked = true, () => checkBox.ReadOnly);
+                Assert.Null(value.CaseName);
+                Assert.Null(sketch.CaseName);
+                Assert.Equal("Winter", checkBox.CaseName);
             }
         }
 

@@ -75,9 +75,14 @@ namespace ABEDefinerAddin.Tests
             sheet.Range["C2"].Value = "UOM";
             sheet.Range["C2"].AddComment("<AZField><FieldType>Dimension</FieldType><FieldID>Field2</FieldID><ArrayField>false</ArrayField>" +
                 "<AZDimension><Units>Pressure</Units></AZDimension></AZField>");
+            sheet.Range["B3"].AddComment("<AZField><FieldType>Sketch</FieldType><FieldID>Field3</FieldID><ArrayField>false</ArrayField>" +
+                "<AZSketch><Route>Process:Pump.Tag</Route></AZSketch></AZField>");
+            // A case that the workbook does not list.
+            sheet.Range["B4"].AddComment("<AZField><FieldType>Checkbox</FieldType><FieldID>Field4</FieldID><ArrayField>false</ArrayField>" +
+                "<AZCheckbox><Route>Process:Pump.Running</Route><CaseName>Winter</CaseName></AZCheckbox></AZField>");
             wb.CustomDocumentProperties.Add("AZTitle", false, Microsoft.Office.Core.MsoDocProperties.msoPropertyTypeString, "Pump datasheet");
             wb.CustomDocumentProperties.Add("AZClassView", false, Microsoft.Office.Core.MsoDocProperties.msoPropertyTypeString, "Process");
-            wb.CustomDocumentProperties.Add("AZFieldNumber", false, Microsoft.Office.Core.MsoDocProperties.msoPropertyTypeString, "2");
+            wb.CustomDocumentProperties.Add("AZFieldNumber", false, Microsoft.Office.Core.MsoDocProperties.msoPropertyTypeString, "4");
             wb.CustomDocumentProperties.Add("AZCase1", false, Microsoft.Office.Core.MsoDocProperties.msoPropertyTypeString, "Design");
             string path = Path.Combine(folder, name);
             wb.SaveAs(path);

@@ -73,13 +73,18 @@ namespace ABEDefinerAddin.Tests
         [Fact]
         public void ValidateBuildsAPageWithTheFieldsLinesAndText()
         {
-            using (var host = new AddinHost())
+            using (var host = new AddinHost(openWorkspace: false))
             {
+                // An attribute of the class library may have no data type: its value field is a string field.
+                string library = Path.Combine(host.Workspace, "ClassLibrary.xml");
+                File.WriteAllText(library, File.ReadAllText(library).Replace("<Attribute Name=\"Tag\" DataType=\"String\" />", "<Attribute Name=\"Tag\" DataType=\"String\" /><Attribute Name=\"Note\" />"));
+                host.Ribbon.OpenWorkspace(host.Workspace);
                 PumpSheet(host);
+                Add(host, "E2", "AddValueButton", "Process:Pump.Note");
 
                 host.Click("ValidateFieldsButton");
 
-                Assert.Contains("Validated fields of \"Book1\": 1 page(s) with 3 field(s), 4 line(s) and 1 text(s)", host.Log);
+                Assert.Contains("Validated fields of \"Book1\": 1 page(s) with 4 field(s), 4 line(s) and 1 text(s)", host.Log);
                 Assert.DoesNotContain("ERROR", host.Log);
             }
         }

@@ -103,7 +103,7 @@ namespace ABEDefinerAddin.FieldPropertyForms
             Presenter.ABECheckBox.ReadOnly = checkBoxReadOnly.Checked;
             // The colour is stored in OLE form, the same form that FromOle reads in OnLoad.
             Presenter.ABECheckBox.ForegroundColor = ColorTranslator.ToOle(panelColor.BackColor);
-            Presenter.ABECheckBox.CaseName = comboBoxCases.SelectedItem.ToString();
+            Presenter.ABECheckBox.CaseName = comboBoxCases.SelectedItem?.ToString() ?? Presenter.ABECheckBox.CaseName;
             Presenter.ABECheckBox.Weight = (byte)numericUpDownWeight.Value;
             Presenter.ABECheckBox.Offset = (byte)numericUpDownIndentation.Value;
             Presenter.ABECheckBox.KeepAspectRatio = checkBoxMaintainAspectRatio.Checked;

@@ -195,7 +195,7 @@ namespace ABEDefinerAddin.FieldPropertyForms
             this.buttonBrowse.TabIndex = 0;
             this.buttonBrowse.Text = "&Browse...";
             this.buttonBrowse.UseVisualStyleBackColor = true;
-            this.buttonBrowse.MouseCaptureChanged += new System.EventHandler(this.OnClickButtonBrowse);
+            this.buttonBrowse.Click += new System.EventHandler(this.OnClickButtonBrowse);
             // 
             // textBoxRoute
             // 

@@ -55,7 +55,7 @@ namespace ABEDefinerAddin.FieldPropertyForms
         {
             Presenter.ABESketch.Route = textBoxRoute.Text;
             Presenter.ABESketch.ReadOnly = checkBoxReadOnly.Checked;
-            Presenter.ABESketch.CaseName = comboBoxCase.SelectedItem.ToString();
+            Presenter.ABESketch.CaseName = comboBoxCase.SelectedItem?.ToString() ?? Presenter.ABESketch.CaseName;
 
             DialogResult = DialogResult.OK;
         }

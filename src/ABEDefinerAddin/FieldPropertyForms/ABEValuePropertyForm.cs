@@ -48,7 +48,7 @@ namespace ABEDefinerAddin.FieldPropertyForms
         {
             Presenter.ABEValue.Route = textBoxRoute.Text;
             Presenter.ABEValue.ReadOnly = checkBoxReadOnly.Checked;
-            Presenter.ABEValue.CaseName = comboBoxCase.SelectedItem.ToString();
+            Presenter.ABEValue.CaseName = comboBoxCase.SelectedItem?.ToString() ?? Presenter.ABEValue.CaseName;
 
             DialogResult = DialogResult.OK;
         }

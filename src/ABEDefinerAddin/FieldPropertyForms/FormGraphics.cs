@@ -7,12 +7,12 @@ namespace ABEDefinerAddin.FieldPropertyForms
     public class FormGraphics
     {
         /// <summary>
-        /// Each preview is centred in the bounds and drawn with the system text colour. A pen or
-        /// brush is created on every call.
+        /// Each preview is centred in the bounds and drawn with the system text colour's shared pen
+        /// or brush, which is not disposed.
         /// </summary>
         public static void DrawSquare(Graphics graphics, Rectangle bounds, float size)
         {
-            Pen ds = new Pen(SystemColors.ControlText);
+            Pen ds = SystemPens.ControlText;
             float ox = bounds.Location.X + bounds.Width / 2f;
             float oy = bounds.Location.Y + bounds.Height / 2f;
             graphics.DrawRectangle(ds, ox - size / 2, oy - size / 2, size, size);
@@ -20,7 +20,7 @@ namespace ABEDefinerAddin.FieldPropertyForms
 
         public static void DrawCircle(Graphics graphics, Rectangle bounds, float size)
         {
-            Pen ds = new Pen(SystemColors.ControlText);
+            Pen ds = SystemPens.ControlText;
             float ox = bounds.Location.X + bounds.Width / 2f;
             float oy = bounds.Location.Y + bounds.Height / 2f;
             graphics.DrawEllipse(ds, ox - size / 2, oy - size / 2, size, size);
@@ -35,7 +35,7 @@ namespace ABEDefinerAddin.FieldPropertyForms
 
         public static void DrawHexagon(Graphics graphics, Rectangle bounds, float rectSize)
         {
-            Pen ds = new Pen(SystemColors.ControlText);
+            Pen ds = SystemPens.ControlText;
             double ox = bounds.Location.X + bounds.Width / 2d;
             double oy = bounds.Location.Y + bounds.Height / 2d;
             // Dividing by cos 30 degrees makes the circumradius large enough that the flat top and
@@ -55,7 +55,7 @@ namespace ABEDefinerAddin.FieldPropertyForms
 
         public static void DrawDiamond(Graphics graphics, Rectangle bounds, float rectSize)
         {
-            Pen ds = new Pen(SystemColors.ControlText);
+            Pen ds = SystemPens.ControlText;
             double ox = bounds.Location.X + bounds.Width / 2d;
             double oy = bounds.Location.Y + bounds.Height / 2d;
             double size = rectSize / 2f ;
@@ -73,7 +73,7 @@ namespace ABEDefinerAddin.FieldPropertyForms
 
         public static void DrawTriangle(Graphics graphics, Rectangle bounds, float rectSize)
         {
-            Pen ds = new Pen(SystemColors.ControlText);
+            Pen ds = SystemPens.ControlText;
             // This uses integer division, unlike the other methods, so an odd width or height
             // moves the centre by half a pixel.
             double ox = bounds.Location.X + bounds.Width / 2;
@@ -93,7 +93,7 @@ namespace ABEDefinerAddin.FieldPropertyForms
 
         public static void DrawInvertedTriangle(Graphics graphics, Rectangle bounds, float rectSize)
         {
-            Pen ds = new Pen(SystemColors.ControlText);
+            Pen ds = SystemPens.ControlText;
             double ox = bounds.Location.X + bounds.Width / 2d;
             double oy = bounds.Location.Y + bounds.Height / 2d;
             double size = rectSize / 2f;
@@ -111,7 +111,7 @@ namespace ABEDefinerAddin.FieldPropertyForms
 
         public static void DrawUnderline(Graphics graphics, Rectangle bounds, float size)
         {
-            Pen ds = new Pen(SystemColors.ControlText);
+            Pen ds = SystemPens.ControlText;
             float ox = bounds.Location.X + bounds.Width / 2f;
             float oy = bounds.Location.Y + bounds.Height / 2f;
             // The line lies at the bottom of a size-by-size box centred in the bounds.
@@ -120,7 +120,7 @@ namespace ABEDefinerAddin.FieldPropertyForms
 
         public static void DrawCross(Graphics graphics, Rectangle bounds, float size)
         {
-            Pen ds = new Pen(SystemColors.ControlText);
+            Pen ds = SystemPens.ControlText;
             float ox = bounds.Location.X + bounds.Width / 2f;
             float oy = bounds.Location.Y + bounds.Height / 2f;
             // The arms reach only a third of size from the centre, so the cross fits inside the
@@ -131,7 +131,7 @@ namespace ABEDefinerAddin.FieldPropertyForms
 
         public static void DrawCheck(Graphics graphics, Rectangle bounds, float size)
         {
-            Pen ds = new Pen(SystemColors.ControlText);
+            Pen ds = SystemPens.ControlText;
             float ox = bounds.Location.X + bounds.Width / 2f;
             float oy = bounds.Location.Y + bounds.Height / 2f;
             // The first stroke runs from left of centre down to the lowest point. The second rises
@@ -142,7 +142,7 @@ namespace ABEDefinerAddin.FieldPropertyForms
 
         public static void DrawFilledCircle(Graphics graphics, Rectangle bounds, float size)
         {
-            SolidBrush ds = new SolidBrush(SystemColors.ControlText);
+            Brush ds = SystemBrushes.ControlText;
             float ox = bounds.Location.X + bounds.Width / 2f;
             float oy = bounds.Location.Y + bounds.Height / 2f;
             graphics.FillEllipse(ds,ox - size / 2, oy - size / 2, size, size); 
