@@ -1,8 +1,0 @@
-using System;
-
-namespace ABEDefinerAddin.TemplateGenerator
-{
-    public partial class Generator : IDisposable
-    {
-    }
-}
