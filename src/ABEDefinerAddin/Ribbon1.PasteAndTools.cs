@@ -273,11 +273,11 @@ namespace ABEDefinerAddin
             }
             // Overspills are keyed by the sheet code name, or by the sheet name when there is no
             // code name.
-            string fieldId = string.IsNullOrEmpty(activeSheet.CodeName) ? activeSheet.Name : activeSheet.CodeName;
+            string sheetName = string.IsNullOrEmpty(activeSheet.CodeName) ? activeSheet.Name : activeSheet.CodeName;
             Overspill overspill = new Overspill();
             // When the key is missing, TryGetValue overwrites overspill with the default of
             // Overspill, so the instance created above is not kept.
-            this.ABEDatasheetRef.ABEDatasheet.Overspills.TryGetValue(fieldId, out overspill);
+            this.ABEDatasheetRef.ABEDatasheet.Overspills.TryGetValue(sheetName, out overspill);
 
             var presenter = new OverspillPresenter(overspill);
 
@@ -289,7 +289,7 @@ namespace ABEDefinerAddin
             // The overspill event is published only when the dialog returns OK.
             if (DialogResult.OK == form.ShowDialog(new Win32Window(Globals.ThisAddIn.Application.Hwnd)))
             {
-                _eventAggregator.GetEvent<SetOverfillEvent>().Publish(new KeyValuePair<string, Overspill>(fieldId, presenter.Overspill));
+                _eventAggregator.GetEvent<SetOverfillEvent>().Publish(new KeyValuePair<string, Overspill>(sheetName, presenter.Overspill));
             }
         }
     }

@@ -180,12 +180,12 @@ namespace ABEDefinerAddin
                         Logger.WriteLine(LogLevel.ERROR, String.Format("Route is undefined for \"{0}\"", valueFieldNames[i]));
                         return;
                     }
-                    string Quantity = azcValidator.AttributeByRoute(otherRoute).QuantityType;
+                    string otherQuantity = azcValidator.AttributeByRoute(otherRoute).QuantityType;
 
-                    if (String.Compare(Quantity, quantity) != 0)
+                    if (String.Compare(otherQuantity, quantity) != 0)
                     {
                         Logger.WriteLine(LogLevel.ERROR, String.Format("Quantity(UOM) type: expected: \"{0}\", detected: \"{1}\" ", 
-                            quantity, Quantity));
+                            quantity, otherQuantity));
                         return;
                     }
                 }
@@ -448,7 +448,7 @@ namespace ABEDefinerAddin
 
         private void OnClickButtonToolsBatchMigrate(object sender, RibbonControlEventArgs e)
         {
-            string folderFath = string.Empty;
+            string folderPath = string.Empty;
 
             FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
             folderBrowserDialog.Description = "Select folder with datasheet .xlsm files";
@@ -462,15 +462,15 @@ namespace ABEDefinerAddin
                     return;
                 }
 
-                folderFath = dialog.SelectedPath;
+                folderPath = dialog.SelectedPath;
             }
 
-            IEnumerable<string> excelMacroFiles = System.IO.Directory.EnumerateFiles(folderFath, "*.xlsm");
+            IEnumerable<string> excelMacroFiles = System.IO.Directory.EnumerateFiles(folderPath, "*.xlsm");
 
             // Count() enumerates the folder once here, and the foreach enumerates it again.
             if (excelMacroFiles.Count() == 0)
                 {
-                Logger.WriteLine(LogLevel.WARNING, String.Format("No Excel macro files found in folder \"{0}\"", folderFath));
+                Logger.WriteLine(LogLevel.WARNING, String.Format("No Excel macro files found in folder \"{0}\"", folderPath));
                 return;
             }
 
