@@ -47,7 +47,7 @@ namespace ABEDefinerAddin
             _eventAggregator.GetEvent<SketchAddedEvent>().Subscribe(SketchAddedEventHandler, true);
             _eventAggregator.GetEvent<FileOpenedEvent>().Subscribe(OpenFileEventHandler, true);
             _eventAggregator.GetEvent<FieldRouteChangedEvent>().Subscribe(FieldRouteChangedEventHandler, true);
-            _eventAggregator.GetEvent<CasesChangedEvent>().Subscribe(CasesChangedEventEventHandler, true);
+            _eventAggregator.GetEvent<CasesChangedEvent>().Subscribe(CasesChangedEventHandler, true);
             _eventAggregator.GetEvent<RadioGroupsChangedEvent>().Subscribe(RadioGroupsChangedEventHandler, true);
             _eventAggregator.GetEvent<QualifierGroupChangedEvent>().Subscribe(QualifierGroupsChangedEventHandler, true);
             _eventAggregator.GetEvent<FieldsLinkedWithRevisionFieldEvent>().Subscribe(FieldsLinkedWithRevisionFieldEventHandler, true);
@@ -61,7 +61,7 @@ namespace ABEDefinerAddin
             _eventAggregator.GetEvent<SetFieldReadonlyEvent>().Subscribe(SetFieldReadonlyEventHandler, true);
             // This one alone asks for subscriber-affinity threading, so the route replacement runs
             // on the thread that created the subscription rather than the publisher's.
-            _eventAggregator.GetEvent<ReplaceRouteEventForRibonPresenter>().Subscribe(ReplaceRouteEventForRibonPresenterHandler, Composite.Events.ThreadOption.SubscriberAffinityThread, true);
+            _eventAggregator.GetEvent<ReplaceRouteEventForRibonPresenter>().Subscribe(ReplaceRouteEventForRibbonPresenterHandler, Composite.Events.ThreadOption.SubscriberAffinityThread, true);
             _eventAggregator.GetEvent<SetOverfillEvent> ().Subscribe(SetOverfillEventHandler, true);
             _eventAggregator.GetEvent<AddInShutdownEvent> ().Subscribe(AddInShutdownEventHandler, true);
             _eventAggregator.GetEvent<UnlinkRadioToValueFieldsEvent>().Subscribe(UnlinkRadioToValueFieldsEventHandler, true);
@@ -134,7 +134,7 @@ namespace ABEDefinerAddin
         /// Links are repaired and success is logged only when ReplaceRoute reports true; a false
         /// result leaves the field and its links untouched.
         /// </summary>
-        public void ReplaceRouteEventForRibonPresenterHandler (ReplaceRouteEventForRibonPresenterData obj)
+        public void ReplaceRouteEventForRibbonPresenterHandler (ReplaceRouteEventForRibonPresenterData obj)
         {
             var field = _abeDatasheetRef.ABEDatasheet.Fields[obj._name];
             if (field.ReplaceRoute (obj._find, obj._replace, obj._validateRoute))
@@ -148,10 +148,10 @@ namespace ABEDefinerAddin
         /// Fields.Add throws if the name is already present, so each add handler expects a range
         /// name that is not yet in use.
         /// </summary>
-        public void ValueFieldAddedEventHandler(string filedName)
+        public void ValueFieldAddedEventHandler(string fieldName)
         {
             var valueField = new ABEValue();
-            _abeDatasheetRef.ABEDatasheet.Fields.Add(filedName, valueField);
+            _abeDatasheetRef.ABEDatasheet.Fields.Add(fieldName, valueField);
         }
 
         public void UnitOfMeasureAddedEventHandler(string fieldname)
@@ -286,7 +286,7 @@ namespace ABEDefinerAddin
         /// whose case has vanished can be reassigned to it. With cases [A] and a field in B, the
         /// list becomes [A, Default] and that field moves to Default.
         /// </summary>
-        public void CasesChangedEventEventHandler(IList<string> newCases)
+        public void CasesChangedEventHandler(IList<string> newCases)
         {
             _abeDatasheetRef.ABEDatasheet.Cases.Clear();
             foreach (var newCase in newCases)
@@ -479,9 +479,9 @@ namespace ABEDefinerAddin
             IEnumerable<string> revisionableFieldNames = data.Key;
             var removedLinkableFieldName = data.Value;
 
-            foreach (var revisionFieldName in revisionableFieldNames)
+            foreach (var revisionableFieldName in revisionableFieldNames)
             {
-                var revisionableField = (ABERevisionable)_abeDatasheetRef.ABEDatasheet.Fields[revisionFieldName];
+                var revisionableField = (ABERevisionable)_abeDatasheetRef.ABEDatasheet.Fields[revisionableFieldName];
                 revisionableField.BackLinks.Remove(removedLinkableFieldName);
             }
         }
