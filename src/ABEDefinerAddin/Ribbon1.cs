@@ -246,12 +246,7 @@ namespace ABEDefinerAddin
 
             radioButtonGroupsPresenter.SetViews(ABEDatasheetRef.ABEDatasheet.Properties);
 
-            var editRadioButtonGroupsForm = new EditRadioButtonGroupsForm()
-            {
-                Presenter = radioButtonGroupsPresenter
-            };
-                
-            using (var dialog = editRadioButtonGroupsForm)
+            using (var dialog = new EditRadioButtonGroupsForm() { Presenter = radioButtonGroupsPresenter })
             {
                 // BuildUp injects container dependencies into the already created form. It must
                 // run before ShowDialog, or the dialog runs without them.
@@ -287,12 +282,7 @@ namespace ABEDefinerAddin
                 qualifierGroupsPresenter.QualifierGroups.Add(qualifierGroup);
             }
 
-            var editQualifierGroupsForm = new EditQualifierGroupsForm()
-            {
-                Presenter = qualifierGroupsPresenter
-            };
-
-            using (var dialog = editQualifierGroupsForm)
+            using (var dialog = new EditQualifierGroupsForm() { Presenter = qualifierGroupsPresenter })
             {
                 _unityContainer.BuildUp(dialog);
 
@@ -321,12 +311,7 @@ namespace ABEDefinerAddin
                 editingCasesPresenter.Cases.Add(_case);
             }
 
-            var editingCasesForm = new EditCasesForm()
-            {
-                EditCasesPresenter = editingCasesPresenter
-            };
-
-            using (var dialog = editingCasesForm)
+            using (var dialog = new EditCasesForm() { EditCasesPresenter = editingCasesPresenter })
             {
                 _unityContainer.BuildUp(dialog);
 
