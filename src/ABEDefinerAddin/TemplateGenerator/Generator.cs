@@ -135,7 +135,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                         m_objCurrentPage.PageHeight = pageSize.Y;
                         m_objCurrentPage.Title = sheet.Name;
 
-                        HashSet<string> radioGroupFieldsOnThisPage = new HashSet<string>();
+                        HashSet<string> fieldsInRepeatArea = new HashSet<string>();
 
                         if (ABEDatasheetRef.ABEDatasheet.RepeatArea != null)
                         {
@@ -161,7 +161,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                                             // This set collects the names of fields that overlap
                                             // the repeat area. Membership is passed on as isArray,
                                             // for plain fields and radio groups alike.
-                                            radioGroupFieldsOnThisPage.Add(name.Name);
+                                            fieldsInRepeatArea.Add(name.Name);
                                         }
                                     }
                                 }
@@ -184,7 +184,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                             AddLinesForRange(MM_POINT_SCALE,m_objCurrentPage, lines, objName.RefersToRange);
                             if (objName != null && objName.Name.IndexOf("Field") == 0 && ABEDatasheetRef.IsAbeField(objName.Name))
                             {
-                                ProcessAbeField(objName.RefersToRange, objName.Name, createdRadioGroups, radioGroupFieldsOnThisPage.Contains(objName.Name));
+                                ProcessAbeField(objName.RefersToRange, objName.Name, createdRadioGroups, fieldsInRepeatArea.Contains(objName.Name));
                             }
                         }
 
@@ -208,17 +208,17 @@ namespace ABEDefinerAddin.TemplateGenerator
 
                         foreach (KeyValuePair<string, Office.Range> kvp in unused)
                         {
-                            Office.Range r = (Office.Range)(kvp.Value);
+                            Office.Range r = kvp.Value;
 
                             AddLinesForRange(MM_POINT_SCALE, m_objCurrentPage, lines, r);
 
-                            int theme=0;
-                            bool bold = false;
-                            bool italics = false;
-                            int color = 0;
-                            bool underline = false;
+                            int lastFont=0;
+                            bool noLeft = false;
+                            bool noRight = false;
+                            int lastCenteredCell = 0;
+                            bool firstCellInSelection = false;
 
-                            GetValue(r, ref theme, ref bold, ref italics, ref color, ref underline);
+                            GetValue(r, ref lastFont, ref noLeft, ref noRight, ref lastCenteredCell, ref firstCellInSelection);
 
 
                         }
