@@ -19,7 +19,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                 Microsoft.Office.Interop.Excel.ShapeNodes shpFreeFormNodes = 
                     shpCurrent.Nodes;
                 Microsoft.Office.Interop.Excel.
-                    ShapeNode shpNodeEraphProp = null;
+                    ShapeNode shpNode = null;
                 int intStartX = default;
                 int intEndX = default; 
                 int intStartY = default; 
@@ -35,24 +35,24 @@ namespace ABEDefinerAddin.TemplateGenerator
                 {
                     // Excel node indexes are 1-based, so the loop stops at Count - 1 and
                     // Item(intCount + 1) never passes the last node.
-                    shpNodeEraphProp = shpFreeFormNodes.Item(intCount);
+                    shpNode = shpFreeFormNodes.Item(intCount);
                     // Points is a 1-based array with one row per node, where column 1 is X and
                     // column 2 is Y. Casting to int truncates toward zero after scaling by
                     // MM_POINT_SCALE.
-                    intStartX = (int)(shpNodeEraphProp.Points[1, 1] *
+                    intStartX = (int)(shpNode.Points[1, 1] *
                                             MM_POINT_SCALE);
-                    intStartY = (int)(shpNodeEraphProp.Points[1, 2] *
+                    intStartY = (int)(shpNode.Points[1, 2] *
                                             MM_POINT_SCALE);
                     // Go to next node
-                    shpNodeEraphProp =
+                    shpNode =
                         shpFreeFormNodes.Item(intCount + 1);
-                    intEndX = (int)(shpNodeEraphProp.Points[1, 1] *
+                    intEndX = (int)(shpNode.Points[1, 1] *
                                             MM_POINT_SCALE);
-                    intEndY = (int)(shpNodeEraphProp.Points[1, 2] *
+                    intEndY = (int)(shpNode.Points[1, 2] *
                                             MM_POINT_SCALE);
 
                     // Release this points
-                    shpNodeEraphProp = null;
+                    shpNode = null;
 
                     // Weight is a float, and the short cast drops its fraction, so a 0.75 weight
                     // is stored as 0.
@@ -72,24 +72,24 @@ namespace ABEDefinerAddin.TemplateGenerator
                 }
 
                 // Refer as the last line called from end node to start
-                shpNodeEraphProp = shpFreeFormNodes.Item(shpFreeFormNodes.Count);
+                shpNode = shpFreeFormNodes.Item(shpFreeFormNodes.Count);
                 // The closing line runs from the last node to the first. With a single node, both
                 // ends are the same point.
-                intEndX = (int)(shpNodeEraphProp.Points[1, 1] *
+                intEndX = (int)(shpNode.Points[1, 1] *
                                         MM_POINT_SCALE);
-                intEndY = (int)(shpNodeEraphProp.Points[1, 2] *
+                intEndY = (int)(shpNode.Points[1, 2] *
                                         MM_POINT_SCALE);
 
                 // Start
-                shpNodeEraphProp =
+                shpNode =
                            shpFreeFormNodes.Item(1);
-                intStartX = (int)(shpNodeEraphProp.Points[1, 1] *
+                intStartX = (int)(shpNode.Points[1, 1] *
                                         MM_POINT_SCALE);
-                intStartY = (int)(shpNodeEraphProp.Points[1, 2] *
+                intStartY = (int)(shpNode.Points[1, 2] *
                                         MM_POINT_SCALE);
 
                 // Release this points
-                shpNodeEraphProp = null;
+                shpNode = null;
                 shtLineWeight = (short)shpCurrent.Line.Weight;
 
                 // Get color and store
