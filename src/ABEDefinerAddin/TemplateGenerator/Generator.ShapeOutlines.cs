@@ -45,7 +45,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                 m_objCurrentPage.AddLine(iLastX, iTop2, iLeft1, iLastY, iColor, iLineWeight);
                 m_objCurrentPage.AddLine(iLeft1, iLastY, iLastX, iTop1, iColor, iLineWeight);
             }
-            catch (System.Exception ex3)
+            catch (System.Exception)
             {
 
                 // The failure is logged and the shape is skipped instead of rethrowing.
@@ -83,7 +83,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                 m_objCurrentPage.AddLine(iLastX, iTop2, iLeft1, iLastY, iColor, iLineWeight);
                 m_objCurrentPage.AddLine(iLeft1, iLastY, iLastX, iTop1, iColor, iLineWeight);
             }
-            catch (System.Exception ex3)
+            catch (System.Exception)
             {
 
                 Logger.WriteLine(LogLevel.ERROR, string.Format("Cannot extract line info from hexagon shape {0}", shpCurrent.Name));
@@ -111,7 +111,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                 m_objCurrentPage.AddLine(iLeft2, iTop2, iLeft1, iTop2, iColor, iLineWeight);
                 m_objCurrentPage.AddLine(iLeft1, iTop2, iLastX, iTop1, iColor, iLineWeight);
             }
-            catch (System.Exception ex3)
+            catch (System.Exception)
             {
 
                 Logger.WriteLine(LogLevel.ERROR, string.Format("Cannot extract line info from triangle shape {0}", shpCurrent.Name));
@@ -145,7 +145,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                 m_objCurrentPage.AddLine(iRight, iBottom, iLeft, iBottom, iColor, iLineWeight);
                 m_objCurrentPage.AddLine(iLeft, iBottom, iLeft, iTop, iColor, iLineWeight);
             }
-            catch (System.Exception ex3)
+            catch (System.Exception)
             {
 
                 Logger.WriteLine(LogLevel.ERROR, string.Format("Cannot extract line info from rectangle shape {0}", shape.Name));
@@ -178,7 +178,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                 m_objCurrentPage.AddArc(iLeft1, iTop1, iLeft2, iTop2, iMiddleTop, iTop1, iMiddleTop, iTop1, iLineWeight, (uint)vColor.RGB);
                 vColor = null;
             }
-            catch (System.Exception ex3)
+            catch (System.Exception)
             {
                 
                 Logger.WriteLine(LogLevel.ERROR, string.Format("Cannot extract arc info from oval shape {0}", shpCurrent.Name));
