@@ -27,9 +27,9 @@ namespace ABEDefinerAddin.TemplateGenerator
 
         private static Vector UnitVector(Line line)
         {
-            var length = new Vector(line.end.X - line.start.X, line.end.Y - line.start.Y);
-            length.Normalize();
-            return length;
+            var vector = new Vector(line.end.X - line.start.X, line.end.Y - line.start.Y);
+            vector.Normalize();
+            return vector;
         }
 
         /// <summary>
