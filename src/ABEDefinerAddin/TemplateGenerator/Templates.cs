@@ -1,5 +1,4 @@
 using Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Interop.Excel;
 
 namespace ABEDefinerAddin.TemplateGenerator
 {
