@@ -42,8 +42,8 @@ namespace ABEDefinerAddin.TemplateGenerator
                 // The size is cut to a whole number before measuring, so 10.5 is measured as 10.
                 // The measurement uses the screen size, and the workbook compensation is applied
                 // only after measuring.
-                using (var font = new System.Drawing.Font(textField.FontName, (System.Single)(int)textField.SIZE,
-                    (System.Drawing.FontStyle) ((textField.IsBold ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular) | (textField.IsItalic ? System.Drawing.FontStyle.Italic : System.Drawing.FontStyle.Regular))))
+                using (var font = new System.Drawing.Font(textField.FontName, (int)textField.SIZE,
+                    ((textField.IsBold ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular) | (textField.IsItalic ? System.Drawing.FontStyle.Italic : System.Drawing.FontStyle.Regular))))
                 {
                     System.Drawing.CharacterRange[] characterRanges = { new System.Drawing.CharacterRange(0, textField.Text.Length) };
                     System.Drawing.StringFormat stringFormat = new System.Drawing.StringFormat();
@@ -73,7 +73,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                         // The smaller font is measured on the same Graphics and StringFormat. The
                         // full-size measurement is kept in TextWidth and TextHeight, because
                         // AdjustForEffects needs it.
-                        using (var font2 = new System.Drawing.Font(textField.FontName, (System.Single)iSubFontSize, (System.Drawing.FontStyle)
+                        using (var font2 = new System.Drawing.Font(textField.FontName, iSubFontSize,
                             ((textField.IsBold ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular) |
                             (textField.IsItalic ? System.Drawing.FontStyle.Italic : System.Drawing.FontStyle.Regular))))
                         {
@@ -106,11 +106,6 @@ namespace ABEDefinerAddin.TemplateGenerator
             {
                 nFieldCount++;
 
-                var sFontName = textField.FontName;
-                var bBold = textField.IsBold;
-                var bItalic = textField.IsItalic;
-                var iColor = textField.Color;
-                var sText = textField.Text;
                 var sngTextWidth = textField.TextWidth;
                 var sngTextHeight = textField.TextHeight;
                 var bIsSuperScript = textField.IsSuperScript;
