@@ -399,14 +399,14 @@ namespace ABEDefinerAddin.TemplateGenerator
 
             switch (alignment)
             {
-                case -4160: //Font is top aligned
+                case (int)XlVAlign.xlVAlignTop: //Font is top aligned
                     
                     // Y is the bottom of the text, so top alignment adds the text height, plus
                     // 0.75 points of padding.
                     dblTop = range.Top + sngTextHeight + dblMinHeight;
                     break;
 
-                case -4108: //Center alignment
+                case (int)XlVAlign.xlVAlignCenter: //Center alignment
                     
                     // Y is the bottom of the text, so the text's bottom sits half its height below
                     // the cell's middle.
@@ -481,17 +481,17 @@ namespace ABEDefinerAddin.TemplateGenerator
                 case -4128: //xlHorizontal
                     switch(range.VerticalAlignment)
                     {
-                        case -4160: //xltop:
+                        case (int)XlVAlign.xlVAlignTop: //xltop:
                             // Top alignment moves each line down by one line height for every line
                             // above it. Example: line 3 of 3 moves down 2 heights.
                             lYPosition += dTextHeight * (iLineNumber - 1);
                             break;
 
-                        case -4107: //xlBottom:
+                        case (int)XlVAlign.xlVAlignBottom: //xlBottom:
                             lYPosition -= dTextHeight * (iNumberOfLines - iLineNumber);
                             break;
 
-                        case -4108: //xlCenter:
+                        case (int)XlVAlign.xlVAlignCenter: //xlCenter:
                             // With an odd number of lines, the middle line stays on the centered
                             // position. Example: line 2 of 3.
                             if (iNumberOfLines % 2 != 0 && (int)((iNumberOfLines + 1) * 0.5) == iLineNumber)
