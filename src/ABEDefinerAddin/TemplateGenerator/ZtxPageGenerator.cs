@@ -33,7 +33,7 @@ namespace ABEDefinerAddin.TemplateGenerator {
 			Excel.Workbook wb = ws.Parent;
 			bool bValidPageWithValidNamedRanges = false;
             Excel.Names names = wb.Names;
-            List<Excel.Name> list = new List<Excel.Name>();
+            List<Excel.Name> fieldNames = new List<Excel.Name>();
             foreach (Excel.Name name in names) {
                 try {
                     Excel.Range range = name.RefersToRange;
@@ -41,13 +41,13 @@ namespace ABEDefinerAddin.TemplateGenerator {
                     // name whose RefersToRange throws, for example a constant or a #REF!, is
                     // skipped by the catch.
                     if (name.Name.IndexOf("Field") == 0 && ABEDatasheetRef.IsAbeField(range.Name.Name)) {
-                        list.Add(name);
+                        fieldNames.Add(name);
                     }
                 } catch {
                     continue;
                 }
             }
-            foreach (Excel.Name name in list) {
+            foreach (Excel.Name name in fieldNames) {
                 if (ws.Name == name.RefersToRange.Worksheet.Name) {
                     bValidPageWithValidNamedRanges = true;
                     break;
@@ -118,19 +118,19 @@ namespace ABEDefinerAddin.TemplateGenerator {
 
 			Excel.Shapes sheetShapes = ws.Shapes;
 						
-			foreach (Excel.Name name in list) {
+			foreach (Excel.Name name in fieldNames) {
                 if (name == null) {
                     continue;
                 }
 				if (ws.Name == name.RefersToRange.Worksheet.Name && name.Name.IndexOf("Field") == 0 && ABEDatasheetRef.IsAbeField(name.Name)) {
 
 					Excel.Range range = name.RefersToRange;
-					string name1 = name.Name;
-                    var field = ABEDatasheetRef.GetField(name1);
+					string fieldName = name.Name;
+                    var field = ABEDatasheetRef.GetField(fieldName);
                     // Array fields are collected only when a repeat area was parsed. Each name is
                     // followed by "!!", for example "Field1!!Field2!!".
                     if(m_RepeatDirection != RepeatDirection.None && field.ArrayField){
-						m_CLRepeatingFields += name1 + "!!";
+						m_CLRepeatingFields += fieldName + "!!";
                     }
 					try {
 						// A merged cell is widened to its whole merge area, so ProcessForZtx sees
@@ -142,15 +142,15 @@ namespace ABEDefinerAddin.TemplateGenerator {
 							// The last field whose route ends with these suffixes wins if several
 							// match.
 							if (route.EndsWith("::PageNumber")) {
-								m_strNamedRangeOfPageNumber = name1;
+								m_strNamedRangeOfPageNumber = fieldName;
 							} else if (route.EndsWith("::NumberOfPages")) {
-								m_strNamedRangeOfNumberOfPages = name1;
+								m_strNamedRangeOfNumberOfPages = fieldName;
 							}
 						}
                         DatasheetOptions options = ABEDatasheetRef.ABEDatasheet.Properties.ViewDatasheetOptions;
-						field.ProcessForZtx(name1, range, options, counters);
+						field.ProcessForZtx(fieldName, range, options, counters);
 					} catch (Exception ex) {
-						Logger.WriteLine(LogLevel.ERROR, string.Format("Field \"{0}\" is not processed in the template workbook: {1}", name1, ex.Message));
+						Logger.WriteLine(LogLevel.ERROR, string.Format("Field \"{0}\" is not processed in the template workbook: {1}", fieldName, ex.Message));
 						continue;
 					} finally {
 						Marshal.FinalReleaseComObject(range);
@@ -163,14 +163,14 @@ namespace ABEDefinerAddin.TemplateGenerator {
 			uint m_RadioGroupCount = 0;
 
 			foreach (KeyValuePair<string, RadioGroup> current in ABEDatasheetRef.ABEDatasheet.RadioGroups) {
-                RadioGroup value = current.Value;
-				List<string> list2 = new List<string>();
-				HashSet<string> hashSet = new HashSet<string>();
-				string value2 = null;
-				foreach (string current2 in value.Fields) {
+                RadioGroup radioGroup = current.Value;
+				List<string> shapeNames = new List<string>();
+				HashSet<string> fieldsOnThisPage = new HashSet<string>();
+				string shapeName = null;
+				foreach (string fieldName in radioGroup.Fields) {
 					Excel.Range range2 = null;
 					try {
-                        range2 = ws.Range[current2];
+                        range2 = ws.Range[fieldName];
 					} catch(System.Runtime.InteropServices.COMException) {
 						continue;
 					}
@@ -179,46 +179,46 @@ namespace ABEDefinerAddin.TemplateGenerator {
 					}
 					Excel.Shape shape = null;
 					try {
-						ABERadio aBERadio = null;
+						ABERadio radio = null;
 						try {
-							aBERadio = (ABERadio)this.ABEDatasheetRef.GetField(current2);
+							radio = (ABERadio)this.ABEDatasheetRef.GetField(fieldName);
 						} catch (KeyNotFoundException) {
-							Logger.WriteLine(LogLevel.WARNING, string.Format("Field \"{0}\" is present in radiogroup \"{1}\" but not defined", current2, value.Name));
+							Logger.WriteLine(LogLevel.WARNING, string.Format("Field \"{0}\" is present in radiogroup \"{1}\" but not defined", fieldName, radioGroup.Name));
 							continue;
 						}
 						// The styled shape name is tried first. If it is not found, the bare field
 						// name is tried next. Any lookup error leaves shape null.
-						value2 = current2 + aBERadio.GetStyleSuffix();
-						shape = sheetShapes.Item(value2);
+						shapeName = fieldName + radio.GetStyleSuffix();
+						shape = sheetShapes.Item(shapeName);
 					} catch (Exception) {
 					}
 					try {
 						if (shape == null) {
-							value2 = current2;
-							shape = sheetShapes.Item(value2);
+							shapeName = fieldName;
+							shape = sheetShapes.Item(shapeName);
 						}
 					} catch (ArgumentException) {
 					}
 					if (shape != null) {
-						list2.Add(value2);
+						shapeNames.Add(shapeName);
 						// Only fields with a matching shape are processed in the second pass.
-						// list2 keeps the shape names in group order, and that order decides which
+						// shapeNames keeps the shape names in group order, and that order decides which
 						// button index maps to which shape in the macro.
-						hashSet.Add(current2);
+						fieldsOnThisPage.Add(fieldName);
 						if (shape != null) {
 							Marshal.FinalReleaseComObject(shape);
 						}
 					}
 				}
-				foreach (string current3 in value.Fields) {
-					if (hashSet.Contains(current3)) {
-						ABERadio aBERadio2 = (ABERadio)this.ABEDatasheetRef.GetField(current3);
+				foreach (string fieldName in radioGroup.Fields) {
+					if (fieldsOnThisPage.Contains(fieldName)) {
+						ABERadio radioButton = (ABERadio)this.ABEDatasheetRef.GetField(fieldName);
 						Excel.Range range3 = null;
 						try {
-                            range3 = ws.Range[current3];
+                            range3 = ws.Range[fieldName];
 						} catch (System.Runtime.InteropServices.COMException)
                         {
-							Logger.WriteLine(LogLevel.DEBUG, string.Format("Range named \"{0}\" not found for radio group \"{1}\" on a page \"{2}\"", current3, value.Name, ws.Name));
+							Logger.WriteLine(LogLevel.DEBUG, string.Format("Range named \"{0}\" not found for radio group \"{1}\" on a page \"{2}\"", fieldName, radioGroup.Name, ws.Name));
 							continue;
 						}
 						try {
@@ -229,7 +229,7 @@ namespace ABEDefinerAddin.TemplateGenerator {
 							}
 							// The counter rises once per processed radio field, not once per
 							// group. It is shared across all groups on the sheet.
-							aBERadio2.ProcessRadioFieldForZtx(current3, range3, value, ++m_RadioGroupCount, list2, Logger);
+							radioButton.ProcessRadioFieldForZtx(fieldName, range3, radioGroup, ++m_RadioGroupCount, shapeNames, Logger);
 						} finally
                         {
 							Marshal.FinalReleaseComObject(range3);
@@ -238,10 +238,10 @@ namespace ABEDefinerAddin.TemplateGenerator {
 				}
                 //if our datasheet was created with the new tool the radio group will have an id but the create from an existing tool will not
                 var generatedGroupIdNumberOnly = 
-                    value.Id != null ? 
-                        value.Id.Substring("Group".Length) : //have ID
+                    radioGroup.Id != null ? 
+                        radioGroup.Id.Substring("Group".Length) : //have ID
                         m_RadioGroupCount.ToString();        //not updating naming, hide issue with new templates
-                InjectUpdateRadioGroupVBACode(ws, list2, generatedGroupIdNumberOnly, false);
+                InjectUpdateRadioGroupVBACode(ws, shapeNames, generatedGroupIdNumberOnly, false);
 			}
 			Marshal.ReleaseComObject(sheetShapes);
 			sheetShapes = null;
