@@ -36,14 +36,14 @@ namespace ABEDefinerAddin.TemplateGenerator
 
                 // For a scaled box of 0..100 by 0..60, the midpoints are (50, 30). The four lines
                 // then run through (50,0), (100,30), (50,60) and (0,30).
-                int iLastX = (iLeft1 + iLeft2) / 2;
-                int iLastY = (iTop1 + iTop2) / 2;
+                int iMidX = (iLeft1 + iLeft2) / 2;
+                int iMidY = (iTop1 + iTop2) / 2;
 
                 uint iColor = (uint)(objLineFormat.ForeColor.RGB);
-                m_objCurrentPage.AddLine(iLastX, iTop1, iLeft2, iLastY, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iLeft2, iLastY, iLastX, iTop2, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iLastX, iTop2, iLeft1, iLastY, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iLeft1, iLastY, iLastX, iTop1, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iMidX, iTop1, iLeft2, iMidY, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iLeft2, iMidY, iMidX, iTop2, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iMidX, iTop2, iLeft1, iMidY, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iLeft1, iMidY, iMidX, iTop1, iColor, iLineWeight);
             }
             catch (System.Exception)
             {
@@ -70,18 +70,18 @@ namespace ABEDefinerAddin.TemplateGenerator
                 // from x 25 to x 75, and the side points sit at x 0 and x 100 on the middle row.
                 int iDeltaX = (iLeft2 - iLeft1) / 4;
 
-                int iLastX = iLeft1 + iDeltaX;
-                int iLastY = (iTop1 + iTop2) / 2;
+                int iX2 = iLeft1 + iDeltaX;
+                int iMidY = (iTop1 + iTop2) / 2;
 
                 int iX3 = iLeft2 - iDeltaX;
 
                 uint iColor = (uint)(objLineFormat.ForeColor.RGB);
-                m_objCurrentPage.AddLine(iLastX, iTop1, iX3, iTop1, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iX3, iTop1, iLeft2, iLastY, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iLeft2, iLastY, iX3, iTop2, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iX3, iTop2, iLastX, iTop2, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iLastX, iTop2, iLeft1, iLastY, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iLeft1, iLastY, iLastX, iTop1, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iX2, iTop1, iX3, iTop1, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iX3, iTop1, iLeft2, iMidY, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iLeft2, iMidY, iX3, iTop2, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iX3, iTop2, iX2, iTop2, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iX2, iTop2, iLeft1, iMidY, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iLeft1, iMidY, iX2, iTop1, iColor, iLineWeight);
             }
             catch (System.Exception)
             {
@@ -104,12 +104,12 @@ namespace ABEDefinerAddin.TemplateGenerator
                 System.Int16 iLineWeight = (System.Int16)objLineFormat.Weight;
 
                 // The apex is at the top middle, the base along the bottom edge.
-                int iLastX = (iLeft1 + iLeft2) / 2;
+                int iMidX = (iLeft1 + iLeft2) / 2;
 
                 uint iColor = (uint)(objLineFormat.ForeColor.RGB);
-                m_objCurrentPage.AddLine(iLastX, iTop1, iLeft2, iTop2, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iMidX, iTop1, iLeft2, iTop2, iColor, iLineWeight);
                 m_objCurrentPage.AddLine(iLeft2, iTop2, iLeft1, iTop2, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iLeft1, iTop2, iLastX, iTop1, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iLeft1, iTop2, iMidX, iTop1, iColor, iLineWeight);
             }
             catch (System.Exception)
             {
