@@ -36,16 +36,16 @@ namespace ABEDefinerAddin.TemplateGenerator
 
                 // For a scaled box of 0..100 by 0..60, the midpoints are (50, 30). The four lines
                 // then run through (50,0), (100,30), (50,60) and (0,30).
-                int iLastX = (iLeft1 + iLeft2) / 2;
-                int iLastY = (iTop1 + iTop2) / 2;
+                int iMidX = (iLeft1 + iLeft2) / 2;
+                int iMidY = (iTop1 + iTop2) / 2;
 
                 uint iColor = (uint)(objLineFormat.ForeColor.RGB);
-                m_objCurrentPage.AddLine(iLastX, iTop1, iLeft2, iLastY, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iLeft2, iLastY, iLastX, iTop2, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iLastX, iTop2, iLeft1, iLastY, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iLeft1, iLastY, iLastX, iTop1, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iMidX, iTop1, iLeft2, iMidY, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iLeft2, iMidY, iMidX, iTop2, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iMidX, iTop2, iLeft1, iMidY, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iLeft1, iMidY, iMidX, iTop1, iColor, iLineWeight);
             }
-            catch (System.Exception ex3)
+            catch (System.Exception)
             {
 
                 // The failure is logged and the shape is skipped instead of rethrowing.
@@ -70,20 +70,20 @@ namespace ABEDefinerAddin.TemplateGenerator
                 // from x 25 to x 75, and the side points sit at x 0 and x 100 on the middle row.
                 int iDeltaX = (iLeft2 - iLeft1) / 4;
 
-                int iLastX = iLeft1 + iDeltaX;
-                int iLastY = (iTop1 + iTop2) / 2;
+                int iX2 = iLeft1 + iDeltaX;
+                int iMidY = (iTop1 + iTop2) / 2;
 
                 int iX3 = iLeft2 - iDeltaX;
 
                 uint iColor = (uint)(objLineFormat.ForeColor.RGB);
-                m_objCurrentPage.AddLine(iLastX, iTop1, iX3, iTop1, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iX3, iTop1, iLeft2, iLastY, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iLeft2, iLastY, iX3, iTop2, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iX3, iTop2, iLastX, iTop2, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iLastX, iTop2, iLeft1, iLastY, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iLeft1, iLastY, iLastX, iTop1, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iX2, iTop1, iX3, iTop1, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iX3, iTop1, iLeft2, iMidY, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iLeft2, iMidY, iX3, iTop2, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iX3, iTop2, iX2, iTop2, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iX2, iTop2, iLeft1, iMidY, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iLeft1, iMidY, iX2, iTop1, iColor, iLineWeight);
             }
-            catch (System.Exception ex3)
+            catch (System.Exception)
             {
 
                 Logger.WriteLine(LogLevel.ERROR, string.Format("Cannot extract line info from hexagon shape {0}", shpCurrent.Name));
@@ -104,14 +104,14 @@ namespace ABEDefinerAddin.TemplateGenerator
                 System.Int16 iLineWeight = (System.Int16)objLineFormat.Weight;
 
                 // The apex is at the top middle, the base along the bottom edge.
-                int iLastX = (iLeft1 + iLeft2) / 2;
+                int iMidX = (iLeft1 + iLeft2) / 2;
 
                 uint iColor = (uint)(objLineFormat.ForeColor.RGB);
-                m_objCurrentPage.AddLine(iLastX, iTop1, iLeft2, iTop2, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iMidX, iTop1, iLeft2, iTop2, iColor, iLineWeight);
                 m_objCurrentPage.AddLine(iLeft2, iTop2, iLeft1, iTop2, iColor, iLineWeight);
-                m_objCurrentPage.AddLine(iLeft1, iTop2, iLastX, iTop1, iColor, iLineWeight);
+                m_objCurrentPage.AddLine(iLeft1, iTop2, iMidX, iTop1, iColor, iLineWeight);
             }
-            catch (System.Exception ex3)
+            catch (System.Exception)
             {
 
                 Logger.WriteLine(LogLevel.ERROR, string.Format("Cannot extract line info from triangle shape {0}", shpCurrent.Name));
@@ -145,7 +145,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                 m_objCurrentPage.AddLine(iRight, iBottom, iLeft, iBottom, iColor, iLineWeight);
                 m_objCurrentPage.AddLine(iLeft, iBottom, iLeft, iTop, iColor, iLineWeight);
             }
-            catch (System.Exception ex3)
+            catch (System.Exception)
             {
 
                 Logger.WriteLine(LogLevel.ERROR, string.Format("Cannot extract line info from rectangle shape {0}", shape.Name));
@@ -178,7 +178,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                 m_objCurrentPage.AddArc(iLeft1, iTop1, iLeft2, iTop2, iMiddleTop, iTop1, iMiddleTop, iTop1, iLineWeight, (uint)vColor.RGB);
                 vColor = null;
             }
-            catch (System.Exception ex3)
+            catch (System.Exception)
             {
                 
                 Logger.WriteLine(LogLevel.ERROR, string.Format("Cannot extract arc info from oval shape {0}", shpCurrent.Name));

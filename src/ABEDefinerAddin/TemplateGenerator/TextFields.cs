@@ -42,8 +42,8 @@ namespace ABEDefinerAddin.TemplateGenerator
                 // The size is cut to a whole number before measuring, so 10.5 is measured as 10.
                 // The measurement uses the screen size, and the workbook compensation is applied
                 // only after measuring.
-                using (var font = new System.Drawing.Font(textField.FontName, (System.Single)(int)textField.SIZE,
-                    (System.Drawing.FontStyle) ((textField.IsBold ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular) | (textField.IsItalic ? System.Drawing.FontStyle.Italic : System.Drawing.FontStyle.Regular))))
+                using (var font = new System.Drawing.Font(textField.FontName, (int)textField.SIZE,
+                    ((textField.IsBold ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular) | (textField.IsItalic ? System.Drawing.FontStyle.Italic : System.Drawing.FontStyle.Regular))))
                 {
                     System.Drawing.CharacterRange[] characterRanges = { new System.Drawing.CharacterRange(0, textField.Text.Length) };
                     System.Drawing.StringFormat stringFormat = new System.Drawing.StringFormat();
@@ -73,7 +73,7 @@ namespace ABEDefinerAddin.TemplateGenerator
                         // The smaller font is measured on the same Graphics and StringFormat. The
                         // full-size measurement is kept in TextWidth and TextHeight, because
                         // AdjustForEffects needs it.
-                        using (var font2 = new System.Drawing.Font(textField.FontName, (System.Single)iSubFontSize, (System.Drawing.FontStyle)
+                        using (var font2 = new System.Drawing.Font(textField.FontName, iSubFontSize,
                             ((textField.IsBold ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular) |
                             (textField.IsItalic ? System.Drawing.FontStyle.Italic : System.Drawing.FontStyle.Regular))))
                         {
@@ -106,11 +106,6 @@ namespace ABEDefinerAddin.TemplateGenerator
             {
                 nFieldCount++;
 
-                var sFontName = textField.FontName;
-                var bBold = textField.IsBold;
-                var bItalic = textField.IsItalic;
-                var iColor = textField.Color;
-                var sText = textField.Text;
                 var sngTextWidth = textField.TextWidth;
                 var sngTextHeight = textField.TextHeight;
                 var bIsSuperScript = textField.IsSuperScript;
@@ -404,14 +399,14 @@ namespace ABEDefinerAddin.TemplateGenerator
 
             switch (alignment)
             {
-                case -4160: //Font is top aligned
+                case (int)XlVAlign.xlVAlignTop: //Font is top aligned
                     
                     // Y is the bottom of the text, so top alignment adds the text height, plus
                     // 0.75 points of padding.
                     dblTop = range.Top + sngTextHeight + dblMinHeight;
                     break;
 
-                case -4108: //Center alignment
+                case (int)XlVAlign.xlVAlignCenter: //Center alignment
                     
                     // Y is the bottom of the text, so the text's bottom sits half its height below
                     // the cell's middle.
@@ -486,17 +481,17 @@ namespace ABEDefinerAddin.TemplateGenerator
                 case -4128: //xlHorizontal
                     switch(range.VerticalAlignment)
                     {
-                        case -4160: //xltop:
+                        case (int)XlVAlign.xlVAlignTop: //xltop:
                             // Top alignment moves each line down by one line height for every line
                             // above it. Example: line 3 of 3 moves down 2 heights.
                             lYPosition += dTextHeight * (iLineNumber - 1);
                             break;
 
-                        case -4107: //xlBottom:
+                        case (int)XlVAlign.xlVAlignBottom: //xlBottom:
                             lYPosition -= dTextHeight * (iNumberOfLines - iLineNumber);
                             break;
 
-                        case -4108: //xlCenter:
+                        case (int)XlVAlign.xlVAlignCenter: //xlCenter:
                             // With an odd number of lines, the middle line stays on the centered
                             // position. Example: line 2 of 3.
                             if (iNumberOfLines % 2 != 0 && (int)((iNumberOfLines + 1) * 0.5) == iLineNumber)
