@@ -186,7 +186,7 @@ namespace ABEDefinerAddin
 
             // The placeholders are the numeric field ID for the Sub name and the shape name being
             // matched, and one such routine is added for each check box.
-            const string updateCheckBoxMacroName = "Private Sub UpdateCB{0}(value As String, iRed As Integer, iGreen As Integer, iBlue As Integer)\r\n" +
+            const string updateCheckBoxMacroFormat = "Private Sub UpdateCB{0}(value As String, iRed As Integer, iGreen As Integer, iBlue As Integer)\r\n" +
                 "\t'Function called by XLDSE to receive check box value changes\r\n" +
                 "\tDim shp As Excel.shape\r\n" +
                 "\tFor Each shp In ActiveSheet.Shapes\r\n" +
@@ -205,7 +205,7 @@ namespace ABEDefinerAddin
 
             // This has to come after the shape lookup, because shapeName depends on which of the
             // two names was found.
-            string updateCheckBoxMacro = string.Format(updateCheckBoxMacroName, FieldIDNumberOnly(fieldName), shapeName);
+            string updateCheckBoxMacro = string.Format(updateCheckBoxMacroFormat, FieldIDNumberOnly(fieldName), shapeName);
 
             codeModule.AddFromString(updateCheckBoxMacro);
 
@@ -278,17 +278,17 @@ namespace ABEDefinerAddin
 
             // Every shape linked to the field gets the same click macro and starts with a white
             // fill, which the macro reads as unchecked.
-            foreach (Microsoft.Office.Interop.Excel.Shape shapeShapeItem in otherShapes)
+            foreach (Microsoft.Office.Interop.Excel.Shape linkedShape in otherShapes)
             {
-                shapeShapeItem.OnAction = onActionMacro;
-                Microsoft.Office.Interop.Excel.FillFormat fill = shapeShapeItem.Fill;
+                linkedShape.OnAction = onActionMacro;
+                Microsoft.Office.Interop.Excel.FillFormat fill = linkedShape.Fill;
                 Microsoft.Office.Interop.Excel.ColorFormat foreColor = fill.ForeColor;
                 // This equals 0xFFFFFF, white in Excel's BGR layout; the long shift keeps the
                 // arithmetic in 64 bits before the cast.
                 foreColor.RGB = (int)(255 + (255 << 8) + ((long)255 << 16));
                 Marshal.FinalReleaseComObject(foreColor);
                 Marshal.FinalReleaseComObject(fill);
-                Marshal.ReleaseComObject(shapeShapeItem);
+                Marshal.ReleaseComObject(linkedShape);
             }
             otherShapes.Clear();
 

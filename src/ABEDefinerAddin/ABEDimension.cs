@@ -69,7 +69,7 @@ namespace ABEDefinerAddin
                     break;
             }
             yPositionForUOM = attr.Y;
-            AZCDataModelSvcs.AZCTemplateFont delUOMTemplateFont = page.Fonts.Add(attr.FontSize, attr.FontBold, attr.FontItalic, attr.FontName);
+            AZCDataModelSvcs.AZCTemplateFont uomTemplateFont = page.Fonts.Add(attr.FontSize, attr.FontBold, attr.FontItalic, attr.FontName);
             var unitField = page.AddUnitField();
             unitField.IsArray = isArray;
             unitField.ID = FieldIDNumberOnly(fieldName);
@@ -78,7 +78,7 @@ namespace ABEDefinerAddin
             unitField.yPosition = yPositionForUOM - 9;
             unitField.Alignment = (AZCDataModelSvcs.AlignmentType)attr.HorizontalAlignment;
             unitField.VerticalAlignment = (AZCDataModelSvcs.VerticalAlignmentType)attr.VerticalAlignment;
-            unitField.SetFont(delUOMTemplateFont);
+            unitField.SetFont(uomTemplateFont);
             unitField.QuantityType = Units;
             unitField.BackgroundColor = attr.BackgroundColor;
             foreach (string backLinkName in LinkSet)

@@ -226,16 +226,16 @@ namespace ABEDefinerAddin
 
             codeModule.AddFromString(macro);
 
-            foreach (Microsoft.Office.Interop.Excel.Shape shapeShapeItem in otherShapes)
+            foreach (Microsoft.Office.Interop.Excel.Shape linkedShape in otherShapes)
             {
-                shapeShapeItem.OnAction = onActionMacro;
+                linkedShape.OnAction = onActionMacro;
 
-                Microsoft.Office.Interop.Excel.FillFormat fill = shapeShapeItem.Fill;
+                Microsoft.Office.Interop.Excel.FillFormat fill = linkedShape.Fill;
                 Microsoft.Office.Interop.Excel.ColorFormat foreColor = fill.ForeColor;
                 foreColor.RGB = (int)((255 + (255 << 8) + ((long)255 << 16)));
                 Marshal.FinalReleaseComObject(foreColor);
                 Marshal.FinalReleaseComObject(fill);
-                Marshal.ReleaseComObject(shapeShapeItem);
+                Marshal.ReleaseComObject(linkedShape);
             }
             otherShapes.Clear();
 

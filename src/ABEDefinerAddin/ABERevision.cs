@@ -49,9 +49,9 @@ namespace ABEDefinerAddin
 
         public override ABEField Clone()
         {
-            var altered = new ABERevision();
-            CloneTo(altered);
-            return altered;
+            var clone = new ABERevision();
+            CloneTo(clone);
+            return clone;
         }
 
         /// <summary>

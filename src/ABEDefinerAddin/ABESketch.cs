@@ -60,9 +60,9 @@ namespace ABEDefinerAddin
 
         public override ABEField Clone()
         {
-            var altered = new ABESketch {Route = Route, CaseName = CaseName, ReadOnly = ReadOnly};
-            CloneTo(altered);
-            return altered;
+            var clone = new ABESketch {Route = Route, CaseName = CaseName, ReadOnly = ReadOnly};
+            CloneTo(clone);
+            return clone;
         }
 
         /// <summary>

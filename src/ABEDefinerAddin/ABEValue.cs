@@ -84,7 +84,7 @@ namespace ABEDefinerAddin
 
         public override ABEField Clone()
         {
-            var altered = new ABEValue
+            var clone = new ABEValue
 	        {
 	            Underline = Underline, 
 	            NumberOfLines = NumberOfLines,
@@ -97,8 +97,8 @@ namespace ABEDefinerAddin
 	            OptionClosed = OptionClosed,
 	            Option = new List<string>(Option)
 	        };
-	        CloneTo(altered);
-			return altered;
+	        CloneTo(clone);
+			return clone;
         }
 
         public override void SetReadonly(bool newVal)
@@ -231,9 +231,9 @@ namespace ABEDefinerAddin
             }
             else if (OptionMode == 1)  //Manual
             {
-                foreach (string opt2 in Option)
+                foreach (string option in Option)
                 {
-                    args[0] = opt2;
+                    args[0] = option;
                     strType.InvokeMember("AddOption", BindingFlags.InvokeMethod, null, azcField, args);
                 }
             }
