@@ -214,8 +214,7 @@ namespace ABEDefinerAddin
 
             otherShapes.Add(shape);
 
-            string macro = string.Empty;
-            macro = "Sub VBAMacro_" + fieldName + "()\r\n" +
+            string macro = "Sub VBAMacro_" + fieldName + "()\r\n" +
                 "\t'" + routeName + "Check Field \r\n" +
                 "\tDim value As String\r\n" +
                 "\tSet s = ActiveSheet.Shapes(Application.Caller)\r\n" +

@@ -67,8 +67,7 @@ namespace ABEDefinerAddin
 		/// </summary>
 		protected static bool DoReplaceRoute(string originalRoute, string find, string replace, ValidateRoute validateRoute)
 		{
-			string newRoute = originalRoute;
-			newRoute = newRoute.Replace(find, replace);
+			string newRoute = originalRoute.Replace(find, replace);
 			string errorMessage = String.Empty;
 			bool validatedRoute = validateRoute(newRoute, out errorMessage);
 			if (validatedRoute)

@@ -51,10 +51,6 @@ namespace ABEDefinerAddin
                     tmpProp = customProps[i];
                     if (tmpProp.Name == customProp.Name && customProp != null)
                     {
-                        var s = tmpProp.Name;
-
-                        string foo = tmpProp.Value;
-
                         // whait for pending events, or the system will
                         // kindly empty your clipboard before Add() is called.
                         // https://stackoverflow.com/questions/2931159/why-does-excel-interop-clear-clipboard-content-when-called-from-visual-studio
