@@ -12,18 +12,18 @@ namespace ABEDefinerAddin.FieldPropertyForms
         /// </summary>
         public static void DrawSquare(Graphics graphics, Rectangle bounds, float size)
         {
-            Pen ds = SystemPens.ControlText;
+            Pen pen = SystemPens.ControlText;
             float ox = bounds.Location.X + bounds.Width / 2f;
             float oy = bounds.Location.Y + bounds.Height / 2f;
-            graphics.DrawRectangle(ds, ox - size / 2, oy - size / 2, size, size);
+            graphics.DrawRectangle(pen, ox - size / 2, oy - size / 2, size, size);
         }
 
         public static void DrawCircle(Graphics graphics, Rectangle bounds, float size)
         {
-            Pen ds = SystemPens.ControlText;
+            Pen pen = SystemPens.ControlText;
             float ox = bounds.Location.X + bounds.Width / 2f;
             float oy = bounds.Location.Y + bounds.Height / 2f;
-            graphics.DrawEllipse(ds, ox - size / 2, oy - size / 2, size, size);
+            graphics.DrawEllipse(pen, ox - size / 2, oy - size / 2, size, size);
         }
 
         public static void DrawCircleInSquare(Graphics graphics, Rectangle bounds, float size)
@@ -35,7 +35,7 @@ namespace ABEDefinerAddin.FieldPropertyForms
 
         public static void DrawHexagon(Graphics graphics, Rectangle bounds, float rectSize)
         {
-            Pen ds = SystemPens.ControlText;
+            Pen pen = SystemPens.ControlText;
             double ox = bounds.Location.X + bounds.Width / 2d;
             double oy = bounds.Location.Y + bounds.Height / 2d;
             // Dividing by cos 30 degrees makes the circumradius large enough that the flat top and
@@ -50,12 +50,12 @@ namespace ABEDefinerAddin.FieldPropertyForms
                 double y = size*System.Math.Sin(2 * System.Math.PI / 6 * i);
                 points[i] = new PointF((float) (ox + x), (float) (oy + y));
             }
-            graphics.DrawPolygon(ds,points);
+            graphics.DrawPolygon(pen,points);
         }
 
         public static void DrawDiamond(Graphics graphics, Rectangle bounds, float rectSize)
         {
-            Pen ds = SystemPens.ControlText;
+            Pen pen = SystemPens.ControlText;
             double ox = bounds.Location.X + bounds.Width / 2d;
             double oy = bounds.Location.Y + bounds.Height / 2d;
             double size = rectSize / 2f ;
@@ -68,12 +68,12 @@ namespace ABEDefinerAddin.FieldPropertyForms
                 double y = size * System.Math.Sin(System.Math.PI / 2 * i);
                 points[i] = new PointF((float)(ox + x), (float)(oy + y));
             }
-            graphics.DrawPolygon(ds, points);
+            graphics.DrawPolygon(pen, points);
         }
 
         public static void DrawTriangle(Graphics graphics, Rectangle bounds, float rectSize)
         {
-            Pen ds = SystemPens.ControlText;
+            Pen pen = SystemPens.ControlText;
             // This uses integer division, unlike the other methods, so an odd width or height
             // moves the centre by half a pixel.
             double ox = bounds.Location.X + bounds.Width / 2;
@@ -88,12 +88,12 @@ namespace ABEDefinerAddin.FieldPropertyForms
                 double y = size * System.Math.Sin(-System.Math.PI / 2 + 2 * System.Math.PI / 3 * i);
                 points[i] = new PointF((float)(ox + x), (float)(oy + y));
             }
-            graphics.DrawPolygon(ds, points);
+            graphics.DrawPolygon(pen, points);
         }
 
         public static void DrawInvertedTriangle(Graphics graphics, Rectangle bounds, float rectSize)
         {
-            Pen ds = SystemPens.ControlText;
+            Pen pen = SystemPens.ControlText;
             double ox = bounds.Location.X + bounds.Width / 2d;
             double oy = bounds.Location.Y + bounds.Height / 2d;
             double size = rectSize / 2f;
@@ -106,46 +106,46 @@ namespace ABEDefinerAddin.FieldPropertyForms
                 double y = size * System.Math.Sin(System.Math.PI / 2 + 2 * System.Math.PI / 3 * i);
                 points[i] = new PointF((float)(ox + x), (float)(oy + y));
             }
-            graphics.DrawPolygon(ds, points);
+            graphics.DrawPolygon(pen, points);
         }
 
         public static void DrawUnderline(Graphics graphics, Rectangle bounds, float size)
         {
-            Pen ds = SystemPens.ControlText;
+            Pen pen = SystemPens.ControlText;
             float ox = bounds.Location.X + bounds.Width / 2f;
             float oy = bounds.Location.Y + bounds.Height / 2f;
             // The line lies at the bottom of a size-by-size box centred in the bounds.
-            graphics.DrawLine(ds,ox - size / 2, oy + size / 2, ox + size/2, oy + size/2);
+            graphics.DrawLine(pen,ox - size / 2, oy + size / 2, ox + size/2, oy + size/2);
         }
 
         public static void DrawCross(Graphics graphics, Rectangle bounds, float size)
         {
-            Pen ds = SystemPens.ControlText;
+            Pen pen = SystemPens.ControlText;
             float ox = bounds.Location.X + bounds.Width / 2f;
             float oy = bounds.Location.Y + bounds.Height / 2f;
             // The arms reach only a third of size from the centre, so the cross fits inside the
             // square or circle outline.
-            graphics.DrawLine(ds, ox - size / 3, oy - size / 3, ox + size / 3, oy + size / 3);
-            graphics.DrawLine(ds, ox + size / 3, oy - size / 3, ox - size / 3, oy + size / 3);
+            graphics.DrawLine(pen, ox - size / 3, oy - size / 3, ox + size / 3, oy + size / 3);
+            graphics.DrawLine(pen, ox + size / 3, oy - size / 3, ox - size / 3, oy + size / 3);
         }
 
         public static void DrawCheck(Graphics graphics, Rectangle bounds, float size)
         {
-            Pen ds = SystemPens.ControlText;
+            Pen pen = SystemPens.ControlText;
             float ox = bounds.Location.X + bounds.Width / 2f;
             float oy = bounds.Location.Y + bounds.Height / 2f;
             // The first stroke runs from left of centre down to the lowest point. The second rises
             // to the top-right corner of the box.
-            graphics.DrawLine(ds, ox - size / 4, oy , ox + size / 4, oy + size/2);
-            graphics.DrawLine(ds, ox + size / 4, oy + size / 2, ox + size/ 2, oy - size / 2   );
+            graphics.DrawLine(pen, ox - size / 4, oy , ox + size / 4, oy + size/2);
+            graphics.DrawLine(pen, ox + size / 4, oy + size / 2, ox + size/ 2, oy - size / 2   );
         }
 
         public static void DrawFilledCircle(Graphics graphics, Rectangle bounds, float size)
         {
-            Brush ds = SystemBrushes.ControlText;
+            Brush brush = SystemBrushes.ControlText;
             float ox = bounds.Location.X + bounds.Width / 2f;
             float oy = bounds.Location.Y + bounds.Height / 2f;
-            graphics.FillEllipse(ds,ox - size / 2, oy - size / 2, size, size); 
+            graphics.FillEllipse(brush,ox - size / 2, oy - size / 2, size, size); 
         }
     }
 }
