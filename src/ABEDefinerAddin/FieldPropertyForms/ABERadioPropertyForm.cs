@@ -309,9 +309,9 @@ namespace ABEDefinerAddin.FieldPropertyForms
             AZCValidator azcValidator = this.AZCCache.NewValidator();
             ListBoxItem<String> item = (ListBoxItem<String>)this.comboBoxGroups.SelectedItem;
             // The item Tag holds the RadioGroups key added in OnLoad or OnClickButtonNewGroup.
-            RadioGroup radioGroop = this.Presenter.RadioGroups[item.Tag];
+            RadioGroup radioGroup = this.Presenter.RadioGroups[item.Tag];
 
-            AZCAttribute attribute = azcValidator.AttributeByRoute(radioGroop.Route);
+            AZCAttribute attribute = azcValidator.AttributeByRoute(radioGroup.Route);
 
             // If DataType is neither Enum nor Boolean, the list stays empty, so OK is disabled.
             this.comboBoxSelectedValue.Items.Clear();
