@@ -38,7 +38,7 @@ namespace ABEDefinerAddin.FieldPropertyForms
             {
                 // Both sides take the smaller size, so the marker stays square, but it stays
                 // anchored at the top-left instead of being centred.
-                width = height = (float)System.Math.Min(width, height);
+                width = height = System.Math.Min(width, height);
             }
 
             Microsoft.Office.Interop.Excel.Shape field = null;
