@@ -142,29 +142,25 @@ namespace ABEDefinerAddin
 
         private void OnClickButtonBrowseForGlobalClassView(object sender, EventArgs e)
         {
-            string classViewName = GetClassView(textBoxGlobalClassView.Text);
-            textBoxGlobalClassView.Text = classViewName;
+            textBoxGlobalClassView.Text = GetClassView(textBoxGlobalClassView.Text);
         }
 
 
         private void OnClickButtonBrowseForDocumentClassView(object sender, EventArgs e)
         {
-            string classViewName = GetClassView(textBoxDocumentClassView.Text);
-            textBoxDocumentClassView.Text = classViewName;
+            textBoxDocumentClassView.Text = GetClassView(textBoxDocumentClassView.Text);
         }
 
 
         private void OnClickButtonBrowseForPageClassView(object sender, EventArgs e)
         {
-            string classViewName = GetClassView(textBoxPageClassView.Text);
-            textBoxPageClassView.Text = classViewName;
+            textBoxPageClassView.Text = GetClassView(textBoxPageClassView.Text);
         }
 
 
         private void OnClickButtonBrowseForObjectClassView(object sender, EventArgs e)
         {
-            string classViewName = GetClassView(textBoxObjectClassView.Text);
-            textBoxObjectClassView.Text = classViewName;
+            textBoxObjectClassView.Text = GetClassView(textBoxObjectClassView.Text);
         }
 
 
