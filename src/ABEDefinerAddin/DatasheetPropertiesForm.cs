@@ -171,13 +171,13 @@ namespace ABEDefinerAddin
         private string GetClassView(string positionTo)
         {
             string classViewName = String.Empty;
-            var form = new ClassViewsBrowserFormPresenter()
+            var presenter = new ClassViewsBrowserFormPresenter()
                                {
                                    Selection = positionTo
                                };
             using (var dialog = new ClassViewsBrowserForm()
                           {
-                              Presenter = form
+                              Presenter = presenter
                           })
             {
                 // Injects the dialog's own dependencies before it is shown.
@@ -186,7 +186,7 @@ namespace ABEDefinerAddin
                 switch (result)
                 {
                     case DialogResult.OK:
-                        classViewName = form.Selection;
+                        classViewName = presenter.Selection;
                         break;
 
                     default:
@@ -201,12 +201,12 @@ namespace ABEDefinerAddin
         void buttonViewOptions_Click(object sender, EventArgs e)
         {
             // The stored options are replaced only if this dialog is not cancelled.
-            var form =  new DatasheetOptionsPresenter()
+            var presenter =  new DatasheetOptionsPresenter()
                             {
                                 DatasheetOptions = new DatasheetOptions(_datasheetProperties.ViewDatasheetOptions)
                             };
             using (var dialog = new DatasheetOptionsForm(){
-                                         DatasheetOptionsPresenter = form
+                                         DatasheetOptionsPresenter = presenter
             })
             {
                 // View and print use the same form class; only this name prefix and the property
@@ -220,7 +220,7 @@ namespace ABEDefinerAddin
                     case DialogResult.Cancel:
                         return;
                 }
-                _datasheetProperties.ViewDatasheetOptions = form.DatasheetOptions;
+                _datasheetProperties.ViewDatasheetOptions = presenter.DatasheetOptions;
             }
         }
 
@@ -228,14 +228,14 @@ namespace ABEDefinerAddin
         void buttonPrintOptions_Click(object sender, EventArgs e)
         {
             // Same flow as the view options, but against PrintDatasheetOptions.
-            var form = new DatasheetOptionsPresenter()
+            var presenter = new DatasheetOptionsPresenter()
             {
                 DatasheetOptions = new DatasheetOptions(_datasheetProperties.PrintDatasheetOptions) 
             
             };
             using (var dialog = new DatasheetOptionsForm()
             {
-                DatasheetOptionsPresenter = form
+                DatasheetOptionsPresenter = presenter
                 
             })
             {
@@ -247,7 +247,7 @@ namespace ABEDefinerAddin
                     case DialogResult.Cancel:
                         return;
                 }
-                _datasheetProperties.PrintDatasheetOptions = form.DatasheetOptions;
+                _datasheetProperties.PrintDatasheetOptions = presenter.DatasheetOptions;
             }
         }
 
