@@ -142,29 +142,25 @@ namespace ABEDefinerAddin
 
         private void OnClickButtonBrowseForGlobalClassView(object sender, EventArgs e)
         {
-            string classViewName = GetClassView(textBoxGlobalClassView.Text);
-            textBoxGlobalClassView.Text = classViewName;
+            textBoxGlobalClassView.Text = GetClassView(textBoxGlobalClassView.Text);
         }
 
 
         private void OnClickButtonBrowseForDocumentClassView(object sender, EventArgs e)
         {
-            string classViewName = GetClassView(textBoxDocumentClassView.Text);
-            textBoxDocumentClassView.Text = classViewName;
+            textBoxDocumentClassView.Text = GetClassView(textBoxDocumentClassView.Text);
         }
 
 
         private void OnClickButtonBrowseForPageClassView(object sender, EventArgs e)
         {
-            string classViewName = GetClassView(textBoxPageClassView.Text);
-            textBoxPageClassView.Text = classViewName;
+            textBoxPageClassView.Text = GetClassView(textBoxPageClassView.Text);
         }
 
 
         private void OnClickButtonBrowseForObjectClassView(object sender, EventArgs e)
         {
-            string classViewName = GetClassView(textBoxObjectClassView.Text);
-            textBoxObjectClassView.Text = classViewName;
+            textBoxObjectClassView.Text = GetClassView(textBoxObjectClassView.Text);
         }
 
 
@@ -175,13 +171,13 @@ namespace ABEDefinerAddin
         private string GetClassView(string positionTo)
         {
             string classViewName = String.Empty;
-            var form = new ClassViewsBrowserFormPresenter()
+            var presenter = new ClassViewsBrowserFormPresenter()
                                {
                                    Selection = positionTo
                                };
             using (var dialog = new ClassViewsBrowserForm()
                           {
-                              Presenter = form
+                              Presenter = presenter
                           })
             {
                 // Injects the dialog's own dependencies before it is shown.
@@ -190,7 +186,7 @@ namespace ABEDefinerAddin
                 switch (result)
                 {
                     case DialogResult.OK:
-                        classViewName = form.Selection;
+                        classViewName = presenter.Selection;
                         break;
 
                     default:
@@ -205,12 +201,12 @@ namespace ABEDefinerAddin
         void buttonViewOptions_Click(object sender, EventArgs e)
         {
             // The stored options are replaced only if this dialog is not cancelled.
-            var form =  new DatasheetOptionsPresenter()
+            var presenter =  new DatasheetOptionsPresenter()
                             {
                                 DatasheetOptions = new DatasheetOptions(_datasheetProperties.ViewDatasheetOptions)
                             };
             using (var dialog = new DatasheetOptionsForm(){
-                                         DatasheetOptionsPresenter = form
+                                         DatasheetOptionsPresenter = presenter
             })
             {
                 // View and print use the same form class; only this name prefix and the property
@@ -224,7 +220,7 @@ namespace ABEDefinerAddin
                     case DialogResult.Cancel:
                         return;
                 }
-                _datasheetProperties.ViewDatasheetOptions = form.DatasheetOptions;
+                _datasheetProperties.ViewDatasheetOptions = presenter.DatasheetOptions;
             }
         }
 
@@ -232,14 +228,14 @@ namespace ABEDefinerAddin
         void buttonPrintOptions_Click(object sender, EventArgs e)
         {
             // Same flow as the view options, but against PrintDatasheetOptions.
-            var form = new DatasheetOptionsPresenter()
+            var presenter = new DatasheetOptionsPresenter()
             {
                 DatasheetOptions = new DatasheetOptions(_datasheetProperties.PrintDatasheetOptions) 
             
             };
             using (var dialog = new DatasheetOptionsForm()
             {
-                DatasheetOptionsPresenter = form
+                DatasheetOptionsPresenter = presenter
                 
             })
             {
@@ -251,7 +247,7 @@ namespace ABEDefinerAddin
                     case DialogResult.Cancel:
                         return;
                 }
-                _datasheetProperties.PrintDatasheetOptions = form.DatasheetOptions;
+                _datasheetProperties.PrintDatasheetOptions = presenter.DatasheetOptions;
             }
         }
 
