@@ -258,15 +258,15 @@ namespace Microsoft.Office.Interop.Excel
         public string NumberFormat = "General", FontName = "Calibri", Comment;
         public double FontSize = 11, FontColor, Interior = 16777215;
         public bool Bold, Italic, Subscript, Superscript, WrapText, Locked = true;
-        public int Underline = -4142, HAlign = 1, VAlign = -4107, Orientation = -4128;
-        public readonly Edge[] Edges = new Edge[4]; // left, top, bottom, right (XlBordersIndex - 7)
+        public int Underline = (int)XlUnderlineStyle.xlUnderlineStyleNone, HAlign = (int)XlHAlign.xlHAlignGeneral, VAlign = (int)XlVAlign.xlVAlignBottom, Orientation = -4128;
+        public readonly Edge[] Edges = new Edge[4]; // left, top, bottom, right (XlBordersIndex - xlEdgeLeft)
         internal bool Used => Edges.Any(e => e != null) || !WorkbookFile.SameFields(this, Empty);
     }
 
     internal sealed class Edge
     {
         internal static readonly Edge None = new Edge();
-        public int LineStyle = -4142, Weight = 2;
+        public int LineStyle = -4142, Weight = (int)XlBorderWeight.xlThin;
         public double Color;
     }
 
@@ -291,7 +291,7 @@ namespace Microsoft.Office.Interop.Excel
         public dynamic Underline
         {
             get => D.Underline;
-            set { object o = value; var v = o is bool b ? (b ? 2 : -4142) : Convert.ToInt32(o); range.Each(d => d.Underline = v); }
+            set { object o = value; var v = o is bool b ? (int)(b ? XlUnderlineStyle.xlUnderlineStyleSingle : XlUnderlineStyle.xlUnderlineStyleNone) : Convert.ToInt32(o); range.Each(d => d.Underline = v); }
         }
 
         // A background is a chart text's; for cell text Excel gives Null (DBNull.Value), which the add-in reads as
@@ -317,7 +317,7 @@ namespace Microsoft.Office.Interop.Excel
     {
         readonly Range range;
         internal Borders(Range range) { this.range = range; }
-        public Border this[XlBordersIndex Index] => new Border(range, (int)Index - 7);
+        public Border this[XlBordersIndex Index] => new Border(range, Index - XlBordersIndex.xlEdgeLeft);
     }
 
     // An outer edge of the range: read at its first cell, written along all its cells.
