@@ -69,7 +69,7 @@ namespace ExcelHost
                     else _excel.ActiveWorkbook.SaveAs(argument);
                     break;
                 case "close": _excel.ActiveWorkbook.Close(false); break;
-                case "sheet": ((Excel.Worksheet)_excel.ActiveWorkbook.Worksheets[argument]).Activate(); break;
+                case "sheet": _excel.ActiveWorkbook.Worksheets[argument].Activate(); break;
                 case "select": sheet.Range[argument].Select(); break;
                 case "set": sheet.Range[words[1]].Value = words.Length > 2 ? words[2] : null; break;
                 case "merge": sheet.Range[argument].Merge(); break;
