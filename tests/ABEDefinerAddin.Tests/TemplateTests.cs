@@ -239,8 +239,8 @@ namespace ABEDefinerAddin.Tests
                 Assert.Equal(new[] { 2794, 2159 }, new[] { letter.PageWidth, letter.PageHeight });
                 Assert.Equal(new[] { 2100, 2970 }, new[] { a4.PageWidth, a4.PageHeight });
                 // A field starts 2 points into its cell (B is at 48 points): in 0.1 mm at its sheet's zoom.
-                Assert.Equal((int)(50 * 3.52777 * 0.8), ((AZCStringField)letter.Fields.Single()).Lines[0].X);
-                Assert.Equal((int)(50 * 3.52777 * 0.5), ((AZCStringField)a4.Fields.Single()).Lines[0].X);
+                Assert.Equal((int)(50 * Generator.MM_POINT_CONVERSION * 0.8), ((AZCStringField)letter.Fields.Single()).Lines[0].X);
+                Assert.Equal((int)(50 * Generator.MM_POINT_CONVERSION * 0.5), ((AZCStringField)a4.Fields.Single()).Lines[0].X);
                 Assert.Same(first, host.Sheet);
             }
         }
@@ -266,10 +266,10 @@ namespace ABEDefinerAddin.Tests
                 AZCPage page = Validate(host).Pages.Single();
 
                 AZCFieldLine line = ((AZCStringField)page.Fields.Single()).Lines.Single();
-                Assert.Equal((int)((3 * 48 - 4) * 3.52777), line.Width);
+                Assert.Equal((int)((3 * 48 - 4) * Generator.MM_POINT_CONVERSION), line.Width);
                 Assert.Equal("Note", page.TextFields.Single().Text);
                 Assert.Equal(5, page.Lines.Count);
-                Assert.Equal(new[] { (int)(96 * 3.52777), (int)(30 * 3.52777), (int)(144 * 3.52777) }, page.Lines.Where(l => l.Color == 255).Select(l => new[] { l.X1, l.Y1, l.X2 }).Single());
+                Assert.Equal(new[] { (int)(96 * Generator.MM_POINT_CONVERSION), (int)(30 * Generator.MM_POINT_CONVERSION), (int)(144 * Generator.MM_POINT_CONVERSION) }, page.Lines.Where(l => l.Color == 255).Select(l => new[] { l.X1, l.Y1, l.X2 }).Single());
             }
         }
 
@@ -281,32 +281,32 @@ namespace ABEDefinerAddin.Tests
                 Add(host, "A1", "AddValueButton", "Process:Pump.Tag");
                 // Centred in row 2 (15 to 30 points): the text's Y is its bottom, below the row's middle.
                 host.Sheet.Range["B2"].Value = "Note";
-                host.Sheet.Range["B2"].VerticalAlignment = -4108;
+                host.Sheet.Range["B2"].VerticalAlignment = Excel.XlVAlign.xlVAlignCenter;
                 // Two lines of upward text, centred: the first line is left of the second.
                 host.Sheet.Range["D4"].Value = "First\nSecond";
                 host.Sheet.Range["D4"].Orientation = -4171;
-                host.Sheet.Range["D4"].HorizontalAlignment = -4108;
+                host.Sheet.Range["D4"].HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                 // Centred across selection, followed by a number that is centred across selection too.
                 host.Sheet.Range["B6"].Value = "Total";
                 host.Sheet.Range["C6"].Value = 5.0;
-                host.Sheet.Range["B6:C6"].HorizontalAlignment = 7;
+                host.Sheet.Range["B6:C6"].HorizontalAlignment = Excel.XlHAlign.xlHAlignCenterAcrossSelection;
                 // At 45 degrees the text's box is as wide as it is high. In column F (48 points, 1.5 of padding a side)
                 // right-aligned text starts the box's width closer to left-aligned text than the column's inner width;
                 // top-aligned in row 8 (105 points down), its bottom lies the box's height and 0.75 below the row's top.
                 host.Sheet.Range["F8"].Value = host.Sheet.Range["F10"].Value = "Rotated";
                 host.Sheet.Range["F8"].Orientation = host.Sheet.Range["F10"].Orientation = 45;
-                host.Sheet.Range["F8"].VerticalAlignment = -4160;
+                host.Sheet.Range["F8"].VerticalAlignment = Excel.XlVAlign.xlVAlignTop;
                 host.Sheet.Range["F8"].HorizontalAlignment = -4131;
-                host.Sheet.Range["F10"].HorizontalAlignment = -4152;
+                host.Sheet.Range["F10"].HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
 
                 AZCPage page = Validate(host).Pages.Single();
 
-                Assert.InRange(page.TextFields[0].Y, (int)(22.5 * 3.52777), (int)(30 * 3.52777));
+                Assert.InRange(page.TextFields[0].Y, (int)(22.5 * Generator.MM_POINT_CONVERSION), (int)(30 * Generator.MM_POINT_CONVERSION));
                 Assert.Equal(new[] { "First", "Second", "Total", "5" }, page.TextFields.Skip(1).Take(4).Select(t => t.Text));
                 Assert.All(page.TextFields.Skip(1).Take(2), t => Assert.Equal(900, t.Orientation));
                 Assert.True(page.TextFields[1].X < page.TextFields[2].X);
                 AZCTextField left = page.TextFields[5], right = page.TextFields[6];
-                double boxWidth = 48 - 3 - (right.X - left.X) / 3.52777, boxHeight = left.Y / 3.52777 - 105 - 0.75;
+                double boxWidth = 48 - 3 - (right.X - left.X) / Generator.MM_POINT_CONVERSION, boxHeight = left.Y / Generator.MM_POINT_CONVERSION - 105 - 0.75;
                 Assert.InRange(boxWidth - boxHeight, -1, 1);
             }
         }
@@ -386,18 +386,18 @@ namespace ABEDefinerAddin.Tests
 
                 AZCPage page = Validate(host).Pages.Single();
 
-                int X(double points) => (int)(points * 3.52777);
-                Func<AZCLine, bool> within(double left) => l => Math.Min(l.X1, l.X2) >= X(left) && Math.Max(l.X1, l.X2) <= X(left + 40) && l.Y1 <= X(120) && l.Y1 >= X(100);
+                int TenthMm(double points) => (int)(points * Generator.MM_POINT_CONVERSION);
+                Func<AZCLine, bool> within(double left) => l => Math.Min(l.X1, l.X2) >= TenthMm(left) && Math.Max(l.X1, l.X2) <= TenthMm(left + 40) && l.Y1 <= TenthMm(120) && l.Y1 >= TenthMm(100);
                 Assert.Equal(4, page.Lines.Count(within(0)));
                 // The triangle: apex at the top middle, base along the bottom.
-                int left = X(100), right = X(140), top = X(100), bottom = X(120), apex = (left + right) / 2;
+                int left = TenthMm(100), right = TenthMm(140), top = TenthMm(100), bottom = TenthMm(120), apex = (left + right) / 2;
                 Assert.Equal(new[] { (apex, top, right, bottom), (right, bottom, left, bottom), (left, bottom, apex, top) },
                     page.Lines.Where(within(100)).Select(l => (l.X1, l.Y1, l.X2, l.Y2)));
                 Assert.Equal(6, page.Lines.Count(within(200)));
                 Assert.Equal(4, page.Lines.Count(within(300)));
                 Assert.Equal(4 + 3 + 6 + 4 + 1 + 3, page.Lines.Count);
                 AZCArc arc = page.Arcs.Single();
-                Assert.Equal(new[] { X(400), X(100), X(440), X(120) }, new[] { arc.Left, arc.Top, arc.Right, arc.Bottom });
+                Assert.Equal(new[] { TenthMm(400), TenthMm(100), TenthMm(440), TenthMm(120) }, new[] { arc.Left, arc.Top, arc.Right, arc.Bottom });
             }
         }
 
@@ -418,10 +418,10 @@ namespace ABEDefinerAddin.Tests
                 AZCPage page = Validate(host).Pages.Single();
 
                 AZCCheckField[] checks = page.Fields.Cast<AZCCheckField>().ToArray();
-                int shapeWidth = (int)(host.Sheet.Shapes.Item(square + "-R").Width * 3.52777 * 1.03);
+                int shapeWidth = (int)(host.Sheet.Shapes.Item(square + "-R").Width * Generator.MM_POINT_CONVERSION * 1.03);
                 Assert.Equal(shapeWidth, checks[0].Right - checks[0].Left);
                 Assert.Equal(shapeWidth, checks[1].Right - checks[1].Left);
-                Assert.Equal(new[] { (int)(50 * 3.52777), (int)(58.5 * 3.52777) }, new[] { checks[2].Left, checks[2].Bottom });
+                Assert.Equal(new[] { (int)(50 * Generator.MM_POINT_CONVERSION), (int)(58.5 * Generator.MM_POINT_CONVERSION) }, new[] { checks[2].Left, checks[2].Bottom });
                 // No rectangle is drawn for the control shapes (only the underline, a horizontal line).
                 Assert.All(page.Lines, l => Assert.Equal(l.Y1, l.Y2));
             }
