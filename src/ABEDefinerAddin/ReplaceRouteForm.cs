@@ -59,8 +59,8 @@ namespace ABEDefinerAddin
         {
             foreach (ListViewItem item in items.Cast<ListViewItem>().ToList())
             {
-                IEventAggregator.GetEvent<ReplaceRouteEventForRibonPresenter>().Publish(
-                    new ReplaceRouteEventForRibonPresenterData(item.Text, textBoxFind.Text, textBoxReplace.Text, ValidateReplacedRoute));
+                IEventAggregator.GetEvent<ReplaceRouteEventForRibbonPresenter>().Publish(
+                    new ReplaceRouteEventForRibbonPresenterData(item.Text, textBoxFind.Text, textBoxReplace.Text, ValidateReplacedRoute));
             }
             // The presenter replaces the routes from this thread's message loop: the list follows after it.
             BeginInvoke((Action)ListFields);

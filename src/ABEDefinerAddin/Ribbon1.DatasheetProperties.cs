@@ -70,7 +70,7 @@ namespace ABEDefinerAddin
                 return;
             }
 
-            _eventAggregator.GetEvent<SetOverfillEvent>().Publish(new KeyValuePair<string, Overspill>(sheetName, overspill));
+            _eventAggregator.GetEvent<SetOverspillEvent>().Publish(new KeyValuePair<string, Overspill>(sheetName, overspill));
 
             Globals.ThisAddIn.Application.ActiveWorkbook.Saved = false;
         }

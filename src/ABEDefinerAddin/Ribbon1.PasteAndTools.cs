@@ -289,7 +289,7 @@ namespace ABEDefinerAddin
             // The overspill event is published only when the dialog returns OK.
             if (DialogResult.OK == form.ShowDialog(new Win32Window(Globals.ThisAddIn.Application.Hwnd)))
             {
-                _eventAggregator.GetEvent<SetOverfillEvent>().Publish(new KeyValuePair<string, Overspill>(sheetName, presenter.Overspill));
+                _eventAggregator.GetEvent<SetOverspillEvent>().Publish(new KeyValuePair<string, Overspill>(sheetName, presenter.Overspill));
             }
         }
     }

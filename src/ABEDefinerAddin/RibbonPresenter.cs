@@ -61,8 +61,8 @@ namespace ABEDefinerAddin
             _eventAggregator.GetEvent<SetFieldReadonlyEvent>().Subscribe(SetFieldReadonlyEventHandler, true);
             // This one alone asks for subscriber-affinity threading, so the route replacement runs
             // on the thread that created the subscription rather than the publisher's.
-            _eventAggregator.GetEvent<ReplaceRouteEventForRibonPresenter>().Subscribe(ReplaceRouteEventForRibbonPresenterHandler, Composite.Events.ThreadOption.SubscriberAffinityThread, true);
-            _eventAggregator.GetEvent<SetOverfillEvent> ().Subscribe(SetOverfillEventHandler, true);
+            _eventAggregator.GetEvent<ReplaceRouteEventForRibbonPresenter>().Subscribe(ReplaceRouteEventForRibbonPresenterHandler, Composite.Events.ThreadOption.SubscriberAffinityThread, true);
+            _eventAggregator.GetEvent<SetOverspillEvent> ().Subscribe(SetOverspillEventHandler, true);
             _eventAggregator.GetEvent<AddInShutdownEvent> ().Subscribe(AddInShutdownEventHandler, true);
             _eventAggregator.GetEvent<UnlinkRadioToValueFieldsEvent>().Subscribe(UnlinkRadioToValueFieldsEventHandler, true);
             _eventAggregator.GetEvent<RadioValueFieldsLinkedEvent>().Subscribe(RadioValueFieldsLinkedEventHandler, true);
@@ -125,7 +125,7 @@ namespace ABEDefinerAddin
             }
         }
 
-        public void  SetOverfillEventHandler (KeyValuePair<string, Overspill> obj)
+        public void  SetOverspillEventHandler (KeyValuePair<string, Overspill> obj)
         {
             _abeDatasheetRef.ABEDatasheet.Overspills[obj.Key] = obj.Value;
         }
@@ -134,7 +134,7 @@ namespace ABEDefinerAddin
         /// Links are repaired and success is logged only when ReplaceRoute reports true; a false
         /// result leaves the field and its links untouched.
         /// </summary>
-        public void ReplaceRouteEventForRibbonPresenterHandler (ReplaceRouteEventForRibonPresenterData obj)
+        public void ReplaceRouteEventForRibbonPresenterHandler (ReplaceRouteEventForRibbonPresenterData obj)
         {
             var field = _abeDatasheetRef.ABEDatasheet.Fields[obj._name];
             if (field.ReplaceRoute (obj._find, obj._replace, obj._validateRoute))

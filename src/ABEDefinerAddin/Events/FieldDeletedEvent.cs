@@ -3,8 +3,7 @@ using ABEDefinerAddin.Composite.Events;
 namespace ABEDefinerAddin.Events
 {
     /// <summary>
-    /// The payload is one string. It is probably the field name, but the shown code does not
-    /// confirm that.
+    /// The payload is the name of the deleted field.
     /// </summary>
     internal class FieldDeletedEvent : CompositeEvent<string>
     {

@@ -18,7 +18,7 @@ namespace ABEDefinerAddin.Events
     /// This is a struct, so it is copied when it is published. The delegate inside it still points
     /// at the same target after the copy.
     /// </summary>
-    public struct ReplaceRouteEventForRibonPresenterData
+    public struct ReplaceRouteEventForRibbonPresenterData
     {
         public string _name;
         public string _find;
@@ -28,7 +28,7 @@ namespace ABEDefinerAddin.Events
         /// may be null if the constructor was given null.
         /// </summary>
         public ValidateRoute _validateRoute;
-        public ReplaceRouteEventForRibonPresenterData(string name , string find, string replace,ValidateRoute validateRoute)
+        public ReplaceRouteEventForRibbonPresenterData(string name , string find, string replace,ValidateRoute validateRoute)
         {
             this._name=name;    
             this._find=find;
@@ -36,7 +36,7 @@ namespace ABEDefinerAddin.Events
             this._validateRoute = validateRoute;
         }
     }
-    internal class ReplaceRouteEventForRibonPresenter : CompositeEvent<ReplaceRouteEventForRibonPresenterData>
+    internal class ReplaceRouteEventForRibbonPresenter : CompositeEvent<ReplaceRouteEventForRibbonPresenterData>
     {
     }
 }

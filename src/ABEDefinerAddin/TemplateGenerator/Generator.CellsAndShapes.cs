@@ -254,9 +254,9 @@ namespace ABEDefinerAddin.TemplateGenerator {
         var nextTextfield = new TextField();
         nextTextfield.Text = sStr.Substring(i, 1);
         nextTextfield.SetFontAttributes(rngCell.Characters[i + 1, 1].Font);
-        // Upward-oriented text puts every character on its own line by marking a line break before
+        // Vertical (stacked) text puts every character on its own line by marking a line break before
         // each one.
-        if (cellOrientation == -4166) //-4166 = xlUpward
+        if (cellOrientation == -4166) //-4166 = xlVertical
           multiline = true;
         // A newline is never kept as text; it only starts a new line at the next character.
         if (nextTextfield.Text == "\n") {

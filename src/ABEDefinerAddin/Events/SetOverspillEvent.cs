@@ -6,7 +6,7 @@ namespace ABEDefinerAddin.Events
     /// <summary>
     /// The string key is paired with an Overspill value.
     /// </summary>
-    internal class SetOverfillEvent : CompositeEvent<KeyValuePair<string, Overspill>>
+    internal class SetOverspillEvent : CompositeEvent<KeyValuePair<string, Overspill>>
     {
     }
 }
